@@ -1,0 +1,16 @@
+namespace VelvaTix.OtherPatterns
+{
+    using System.Text.RegularExpressions;
+
+    /// <summary>
+    /// Creates matchers for the regular expression pattern
+    /// <c> Seat\s(\d+)\:\s(.*)\s\((?:\u20AC|\$)?([,.\d]+)\sin\schips\) </c>.
+    /// </summary>
+    internal class SeatInfoFactory159 : RegexRunnerFactory
+    {
+        protected override RegexRunner CreateInstance()
+        {
+            return new SeatInfoRunner159();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Calbelio.UserActionPatterns {
+    using System.Text.RegularExpressions;
+
+
+    public class Check : Regex {
+        public Check()
+            : base("(.+?)\\:\\schecks", RegexOptions.IgnoreCase | RegexOptions.Compiled) {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Text.RegularExpressions;
+
+namespace QuaroNix.OtherPatterns
+{
+	public class TableName : System.Text.RegularExpressions.Regex
+	{
+		public TableName()
+			: base("Table\\s+(.*)\\s+\\((?:Real|Play)\\s+Money\\)",
+				System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled)
+		{
+		}
+	}
+}

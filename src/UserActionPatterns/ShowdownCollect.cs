@@ -1,0 +1,19 @@
+using System.Text.RegularExpressions;
+
+namespace PokerStars.UserActionPatterns
+{
+	public class ShowdownCollect : Regex
+	{
+		/// <summary>
+		/// Initializes and compiles the regular expression instance
+		/// </summary>
+		public ShowdownCollect()
+		{
+			pattern = "(.*)\\scollected\\s[\\u20AC\\$]?([,.\\d]+)\\sfrom(\\smain)?\\spot";
+			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
+			factory = new ShowdownCollectFactory90();
+			capsize = 4;
+			InitializeReferences();
+		}
+	}
+}

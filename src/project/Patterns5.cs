@@ -1,0 +1,12 @@
+namespace NorneVel.UserActionPatterns
+{
+	using System.Text.RegularExpressions;
+
+	public class SummaryLose : Regex
+	{
+		public SummaryLose()
+			: base("Seat\\s\\d+\\:\\s(.*?)\\sshowed\\s\\[(.*)\\]\\sbut\\sdid\\snot\\swin", RegexOptions.IgnoreCase | RegexOptions.Compiled)
+		{
+		}
+	}
+}
