@@ -275,7 +275,7 @@ namespace VelvaTix.UserActionPatterns
         /// Matches one whitespace character followed by the given lower-case word,
         /// ignoring case, and advances the position past it on success.
         /// </summary>
-        private static bool MatchSpaceAndWord(string text, ref int pos, int end, string word) {
+        internal static bool MatchSpaceAndWord(string text, ref int pos, int end, string word) {
             if ((pos >= end) || !RegexRunner.CharInClass(char.ToLower(text[pos++], CultureInfo.CurrentCulture), SpaceClass) || (word.Length > end - pos)) {
                 return false;
             }
