@@ -1,0 +1,300 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using AU = Alvazo.UserActionPatterns;
+using BO = BraraLia.OtherPatterns;
+using BU = BraraLia.UserActionPatterns;
+using CO = Calbelio.OtherPatterns;
+using CU = Calbelio.UserActionPatterns;
+using EU = Enet.UserActionPatterns;
+using NO = NorneVel.OtherPatterns;
+using NU = NorneVel.UserActionPatterns;
+using PO = PokerStars.OtherPatterns;
+using PU = PokerStars.UserActionPatterns;
+using QO = QuaroNix.OtherPatterns;
+using QU = QuaroNix.UserActionPatterns;
+using VO = ValleZo.OtherPatterns;
+using VU = ValleZo.UserActionPatterns;
+using TO = VelvaTix.OtherPatterns;
+using TU = VelvaTix.UserActionPatterns;
+
+namespace PokerPatterns.Tests;
+
+/// <summary>
+/// One short hand history a site, written from its patterns: each line with the class meant for
+/// it and the strings it captures in groups 1, 2, ... (null where a group is unset).
+/// </summary>
+public static class Hands
+{
+    public record Line(Regex Pattern, string Text, string?[] Groups);
+
+    private static Line L(Regex pattern, string text, params string?[] groups) => new(pattern, text, groups);
+
+    private const string BraraLiaCash = "Planetwin Poker IT Game #42: Hold'em No Limit (€0.05/€0.10 EUR) - 2012/03/04 12:34:56";
+    private const string NorneVelHeader = "GGNetwork Hand #123: Tournament #456, Daily Special $10 Holdem NoLimit - Level5 (100/200) - 2020/01/02 10:20:30";
+    private const string PokerStarsCash = "PokerStars Game #27738502010: Hold'em No Limit ($0.10/$0.25 USD) - 2009/05/05 22:36:43 ET";
+    private const string PokerStarsTourney = "PokerStars Hand #5: Tournament #6, $10+$1 USD Hold'em No Limit - Level I (10/20) - 2009/05/05 22:36:43 ET [2009/05/05 16:36:43 ET]";
+    private const string VelvaTixCash = "BetOnline Poker Game #987654: Hold'em No Limit ($0.50/1) - 2013-01-02 03:04:05 ET";
+
+    public static readonly Dictionary<string, Line[]> BySite = new()
+    {
+        ["Alvazo"] = new[]
+        {
+            L(new AU.RoundStart(), "Dealer: Starting hand #123456", "123456"),
+            L(new AU.PostSmallBlind(), "Dealer: Alice posts SB", "Alice"),
+            L(new AU.PostBigBlind(), "Dealer: Bob posts BB", "Bob"),
+            L(new AU.PostBigBlind(), "Dealer: Carol makes up for missed BB", "Carol"),
+            L(new AU.DealCards(), "Dealer: Dealing hole cards"),
+            L(new AU.Fold(), "Dealer: Carol folds", "Carol"),
+            L(new AU.Raise(), "Dealer: Hero raises from 20 to 60", "Hero", "20", "60"),
+            L(new AU.Call(), "Dealer: Alice calls 60", "Alice", " 60"),
+            L(new AU.ActionTurn(), "Dealer: Dealing turn"),
+            L(new AU.Check(), "Dealer: Alice checks", "Alice"),
+            L(new AU.Bet(), "Dealer: Hero bets 40", "Hero", " 40"),
+            L(new AU.ActionRiver(), "Dealer: Dealing river"),
+            L(new AU.UncalledBetReturn(), "Dealer: Hero gets back 40", "Hero", "40"),
+            L(new AU.ShowdownShow(), "Dealer: Hero has a pair of Kings", "Hero ", "a pair of Kings"),
+            L(new AU.ShowdownMuckHand(), "Dealer: Alice mucked", "Alice"),
+            L(new AU.SummaryWin(), "Dealer: Hero wins main pot [240] (a pair of Kings)", "Hero", "240", "a pair of Kings"),
+            L(new AU.SummaryCollect(), "Dealer: Hero wins main pot [240]", "Hero", "240"),
+        },
+        ["BraraLia"] = new[]
+        {
+            L(new BO.HandStartMarker(), BraraLiaCash, "42"),
+            L(new BO.HandInfo(), BraraLiaCash, "Planetwin Poker IT", "42", "Hold'em", "N", "0.05", "0.10", "2012/03/04 12:34:56"),
+            L(new BO.TourneyHandInfo(), "PlanetWin365 Game #123456: Tournament #789, €10+€1 EUR Hold'em No Limit - Level 2 (ante 5, 10/20) - 2012/03/04 12:34:56",
+                "PlanetWin365", "123456", "789", null, "10", "1", "Hold'em", "No ", "2", "5", "10", "20", "2012/03/04 12:34:56"),
+            L(new BO.TourneyHandInfo(), "KK Poker Game #1: Tournament #2, Table #3, 100 FPPs Omaha Pot Limit - Level 4 (30/60) - x",
+                "KK Poker", "1", "2", "3", null, null, "Omaha", "Pot ", "4", null, "30", "60", "x"),
+            L(new BO.TourneyHandInfo(), "Hive Poker Game #5: Tournament #6. Freeroll Omaha Limit - Level 1 (10/20) - 2012/03/04",
+                "Hive Poker", "5", "6", null, null, null, "Omaha", null, "1", null, "10", "20", "2012/03/04"),
+            L(new BO.TourneyHandInfo(), "PlanetWin365 Pro Game #7: Tournament #8, Table #9, €5+€0.50+€0.25 EUR Hold'em Fixed Limit - Level 3 (ante 1, 20/40) - 2012/03/04",
+                "PlanetWin365 Pro", "7", "8", "9", "5", "0.50", "Hold'em", "Fixed ", "3", "1", "20", "40", "2012/03/04"),
+            L(new BO.TableInfo(), "Table 'Roma' 6-max Seat #3 is the button", "Roma", "6", "3"),
+            L(new BO.SeatInfo(), "Seat 1: Alice (€10.50 in chips)", "1", "Alice", "10.50"),
+            L(new BU.PostSmallBlind(), "Alice: posts small blind €0.05", "Alice", "0.05"),
+            L(new BU.PostBigBlind(), "Bob: posts big blind €0.10", "Bob", "0.10"),
+            L(new BU.PostBigAndSmallBlind(), "Eve: posts small blind + big blind €0.15", "Eve", "0.15"),
+            L(new BU.RoundCards(), "*** HOLE CARDS ***", "HOLE CARDS ", null, null),
+            L(new BU.DealCards(), "Dealt to Hero [Ah Kd]", "Hero", "Ah Kd"),
+            L(new BU.Fold(), "Dave: folds", "Dave"),
+            L(new BU.Raise(), "Hero: raises €0.20 to €0.30", "Hero", "0.20", "0.30", null),
+            L(new BU.Call(), "Bob: calls €0.20", "Bob", "0.20", null),
+            L(new BU.RoundCards(), "*** FLOP *** [2c 7d Th]", "FLOP ", "2c 7d Th", null),
+            L(new BU.Check(), "Bob: checks", "Bob"),
+            L(new BU.Bet(), "Hero: bets €0.40", "Hero", "0.40", null),
+            L(new BU.Call(), "Bob: calls €0.40 and is all-in", "Bob", "0.40", " and is all-in"),
+            L(new BU.RoundCards(), "*** TURN *** [2c 7d Th] [Js]", "TURN ", "2c 7d Th", "Js"),
+            L(new BU.UncalledBetReturn(), "Uncalled bet (€0.10) returned to Hero", "0.10", "Hero"),
+            L(new BU.ShowdownShow(), "Hero: shows [Ah Kd] (a pair of Kings)", "Hero", "Ah Kd", "a pair of Kings"),
+            L(new BU.ShowdownMuckHand(), "Bob: mucks hand", "Bob"),
+            L(new BU.ShowdownMuck(), "Carol: doesn't show hand", "Carol"),
+            L(new BU.ShowdownCollect(), "Hero collected €1.20 from pot", "Hero", "1.20", null),
+            L(new BU.ShowdownSideCollect(), "Bob collected €0.40 from side pot", "Bob", "0.40"),
+            L(new BU.SummaryRake(), "Total pot €1.70 | Rake €0.10", "1.70", "0.10"),
+            L(new BU.SummaryWin(), "Seat 6: Hero showed [Ah Kd] and won (€1.20) with a pair of Kings", "6", "Hero", null, "Ah Kd", "1.20", "a pair of Kings"),
+            L(new BU.SummaryLose(), "Seat 2: Bob (big blind) showed [Qs Qh] and lost with a pair of Queens", "2", "Bob", " (big blind)", "Qs Qh", "a pair of Queens"),
+            L(new BU.SummaryLose(), "Seat 5: Eve showed [2c 2d] and lost with a pair of Twos", "5", "Eve", null, "2c 2d", "a pair of Twos"),
+            L(new BU.SummaryCollect(), "Seat 2: Bob (big blind) collected (€0.40)", "2", "Bob", " (big blind)", "0.40"),
+            L(new BU.SummaryMuck(), "Seat 3: Carol (button) didn't show hand", "3", "Carol", " (button)"),
+            L(new BU.SummaryFold(), "Seat 4: Dave folded before Flop", "4", "Dave", null, " before Flop"),
+        },
+        ["Calbelio"] = new[]
+        {
+            L(new CO.SeatInfo(), "Seat 1: Alice ($10.50 in chips)", "1", "Alice", "10.50"),
+            L(new CU.PostAnte(), "Alice: posts ante $0.10", "Alice", "0.10"),
+            L(new CU.PostSmallBlind(), "Alice: posts small blind $0.25", "Alice", "0.25"),
+            L(new CU.PostBigBlind(), "Bob: posts big blind $0.50", "Bob", "0.50"),
+            L(new CU.DealCards(), "Dealt to Hero [Ah Kd]", "Hero", "Ah Kd"),
+            L(new CU.Fold(), "Eve: folds", "Eve"),
+            L(new CU.Raise(), "Hero: raises $1.50", "Hero", "1.50", ""),
+            L(new CU.Call(), "Carol: calls $1.50", "Carol", "1.50", ""),
+            L(new CU.RoundCards(), "[2c 7d Th]", "2c 7d Th", null),
+            L(new CU.Check(), "Carol: checks", "Carol"),
+            L(new CU.Bet(), "Hero: bets $2", "Hero", "2", ""),
+            L(new CU.Call(), "Carol: calls $1 and is all-in", "Carol", "1", " and is all-in"),
+            L(new CU.RoundCards(), "[2c 7d Th][Js]", "2c 7d Th", "Js"),
+            L(new CU.UncalledBetReturn(), "Uncalled bet ($1.00) returned to Hero", "1.00", "Hero"),
+            L(new CU.ShowdownShow(), "Hero: shows [Ah Kd] (a pair of Kings)", "Hero", "Ah Kd", "a pair of Kings"),
+            L(new CU.ShowdownMuck(), "Alice: mucked", "Alice"),
+            L(new CU.ShowdownMuckHand(), "Bob: mucks hand", "Bob"),
+            L(new CU.ShowdownCollect(), "Hero collected ($4.50) from pot", "Hero", "4.50"),
+            L(new CU.SummaryRake(), "Total pot $4.75 | Rake $0.25", "$4.75", "0.25"),
+            L(new CU.SummaryWin(), "Seat 3 ($12.00): Hero (button) showed [Ah Kd] and won ($4.50) with two pair, Kings and Fours",
+                "Hero", "Ah Kd", "4.50", "with two pair, Kings and Fours"),
+            L(new CU.SummaryCollect(), "Seat 3 ($12.00): Hero (button) collected ($4.50) from pot", "Hero", "4.50"),
+            L(new CU.SummaryLose(), "Seat 1 ($10.00): Alice (small blind) showed [Qs Qh] and lost with a pair of Queens", "Alice", "Qs Qh", "a pair of Queens"),
+            L(new CU.SummaryMuck(), "Seat 2 ($9.00): Bob (big blind) mucked and lost", "Bob"),
+            L(new CU.SummaryFold(), "Seat 4 ($8.00): Dave (button) folded before Flop", "Dave"),
+        },
+        ["Enet"] = new[]
+        {
+            L(new EU.PostSmallBlind(), "Alice: posts small blind $0.25", "Alice", "0.25"),
+            L(new EU.PostBigBlind(), "Bob: posts big blind $0.50", "Bob", "0.50"),
+            L(new EU.Fold(), "Eve: folds", "Eve"),
+            L(new EU.Raise(), "Hero: raises $1.50 to $2", "Hero", "1.50"),
+            L(new EU.Call(), "Carol: calls $2", "Carol", "2"),
+            L(new EU.RoundCards(), "*** FLOP *** [2c 7d Th]", "2c 7d Th"),
+            L(new EU.Check(), "Carol: checks", "Carol"),
+            L(new EU.Bet(), "Hero: bets $2", "Hero", "2"),
+            L(new EU.AllIn(), "Carol: goes all-in $12", "Carol", "12"),
+            L(new EU.UncalledBetReturn(), "Uncalled bet ($10) returned to Hero", "10", "Hero"),
+            L(new EU.ShowdownShow(), "Hero: shows [Ah Kd] (a pair of Kings)", "Hero", "Ah Kd", "a pair of Kings"),
+            L(new EU.ShowdownMuck(), "Alice: mucked", "Alice"),
+            L(new EU.ShowdownMuckHand(), "Carol: mucks hand", "Carol"),
+            L(new EU.ShowdownCollect(), "Hero: collected ($4.50) from pot", "Hero", "4.50"),
+            L(new EU.SummaryRake(), "Total pot $4.75 | Rake $0.25", "$4.75", "0.25"),
+            L(new EU.SummaryWin(), "Seat 3: Hero (dealer) showed [Ah Kd] and won ($4.50) with a pair of Kings", "Hero", "Ah Kd", "4.50", "a pair of Kings"),
+            L(new EU.SummaryCollect(), "Seat 3: Hero (dealer) collected ($4.50) from pot", "Hero", "4.50"),
+            L(new EU.SummaryLose(), "Seat 1: Alice (small blind) showed [Qs Qh] and lost with a pair of Queens", "Alice", "Qs Qh", "a pair of Queens"),
+            L(new EU.SummaryMuck(), "Seat 4: Carol mucked", "Carol"),
+            L(new EU.SummaryFold(), "Seat 2: Bob (big blind) folded", "Bob"),
+        },
+        ["NorneVel"] = new[]
+        {
+            L(new NO.HandStartMarker(), NorneVelHeader, "123"),
+            L(new NO.TourneyHandInfo(), NorneVelHeader, "GGNetwork", "123", "456", "Daily Special $10", "Holdem ", "5", "100", "200", "2020/01/02", "10:20:30"),
+            L(new NO.TableInfo(), "Table 'Alpha 7' 6-max Seat #2 is the button", "Alpha 7", "6", "2"),
+            L(new NO.SeatInfo(), "Seat 1: Alice (10,000 in chips)", "1", "Alice", "10,000"),
+            L(new NO.SeatInfo(), "Seat 3: Bob ($1,234.50   in chips)", "3", "Bob", "1,234.50  "),
+            L(new NU.PostSmallBlind(), "Alice: posts small blind 100", "Alice", "100"),
+            L(new NU.PostBigBlind(), "Bob: posts big blind 200", "Bob", "200"),
+            L(new NU.PostSmallBlind(), "Carol posts dead blind 100", "Carol", "100"),
+            L(new NU.DealCards(), "Dealt to Hero [Ah Kd]", "Hero", "Ah Kd"),
+            L(new NU.Fold(), "Dave: folds", "Dave"),
+            L(new NU.Raise(), "Hero: raises 400 to 600", "Hero", "400", "600", null),
+            L(new NU.Call(), "Bob: calls 400", "Bob", "400", null),
+            L(new NU.Check(), "Bob: checks", "Bob"),
+            L(new NU.Bet(), "Hero: bets 800 and is all in", "Hero", "800", " and is all in"),
+            L(new NU.UncalledBetReturn(), "Uncalled bet (200) returned to Hero", "200", "Hero"),
+            L(new NU.ShowdownShow(), "Hero: shows [Ah Kd] (a pair of Kings)", "Hero", "Ah Kd", "a pair of Kings"),
+            L(new NU.ShowdownCollect(), "Hero collected 1,500 from main pot", "Hero", "1,500", " main"),
+            L(new NU.ShowdownSideCollect(), "Bob collected 300 from side pot", "Bob", "300"),
+            L(new NU.SummaryCollect(), "Hero collected 1,500 from pot", "Hero", "1,500"),
+            L(new NU.SummaryWin(), "Seat 6: Hero showed [Ah Kd] and won (1,500)", "Hero", "Ah Kd", "1,500"),
+            L(new NU.SummaryLose(), "Seat 2: Bob showed [Qs Qh] but did not win", "Bob", "Qs Qh"),
+            L(new NU.SummaryMuck(), "Seat 3: Carol didn't show hand", "Carol"),
+            L(new NU.SummaryFold(), "Seat 4: Dave folded before Flop", "Dave", " before Flop"),
+        },
+        ["PokerStars"] = new[]
+        {
+            L(new PO.HandStartMarker(), PokerStarsCash, "27738502010"),
+            L(new PO.HandInfo(), PokerStarsCash, "27738502010", "Hold'em", "N", "$", "0.10", "0.25", "USD", "2009/05/05 22:36:43 ET"),
+            L(new PO.HandInfo(), "PokerStars Game #27738502011: Omaha Limit (€1/€2 EUR) - 2009/05/05 22:40:01 CET",
+                "27738502011", "Omaha", null, "€", "1", "2", "EUR", "2009/05/05 22:40:01 CET"),
+            L(new PO.HandStartMarker(), PokerStarsTourney, "5"),
+            L(new PO.TourneyHandInfo(), PokerStarsTourney,
+                "5", "6", null, "$", "10", "1", "Hold'em", "No ", "I", null, "10", "20", "2009/05/05 22:36:43 ET ", "2009/05/05 16:36:43 ET"),
+            L(new PO.TableInfo(), "Table 'Alcor III' 6-max Seat #4 is the button", "Alcor III", "6", "4"),
+            L(new PO.SeatInfo(), "Seat 1: Alice ($10 in chips)", "1", "Alice", "10"),
+            L(new PU.PostSmallBlind(), "Alice: posts small blind $0.10", "Alice", "0.10"),
+            L(new PU.PostBigBlind(), "Bob: posts big blind $0.25", "Bob", "0.25"),
+            L(new PU.RoundCards(), "*** HOLE CARDS ***", "HOLE CARDS ", null, null),
+            L(new PU.DealCards(), "Dealt to Hero [Ah Kd]", "Hero", "Ah Kd"),
+            L(new PU.Raise(), "Carol: raises $0.50 to $0.75", "Carol", "0.50", "0.75", null),
+            L(new PU.Call(), "Dave: calls $0.75", "Dave", "0.75", null),
+            L(new PU.RoundCards(), "*** FLOP *** [2c 7d Th]", "FLOP ", "2c 7d Th", null),
+            L(new PU.Bet(), "Carol: bets $1", "Carol", "1", null),
+            L(new PU.Call(), "Dave: calls $1 and is all-in", "Dave", "1", " and is all-in"),
+            L(new PU.RoundCards(), "*** TURN *** [2c 7d Th] [Js]", "TURN ", "2c 7d Th", "Js"),
+            L(new PU.Bet(), "Carol: bets €2 and is all-in", "Carol", "2", " and is all-in"),
+            L(new PU.UncalledBetReturn(), "Uncalled bet ($1) returned to Carol", "1", "Carol"),
+            L(new PU.ShowdownShow(), "Carol: shows [Ac Ad] (a pair of Aces)", "Carol", "Ac Ad", "a pair of Aces"),
+            L(new PU.ShowdownMuckHand(), "Dave: mucks hand", "Dave"),
+            L(new PU.ShowdownSideCollect(), "Carol collected $1 from side pot", "Carol", "1"),
+            L(new PU.ShowdownCollect(), "Carol collected $3.20 from main pot", "Carol", "3.20", " main"),
+            L(new PU.ShowdownCollect(), "Carol collected $3.20 from pot", "Carol", "3.20", null),
+            L(new PU.SummaryRake(), "Total pot $3.35 | Rake $0.15", "3.35", "0.15"),
+            L(new PU.SummaryFold(), "Seat 1: Alice (small blind) folded before Flop", "1", "Alice", " (small blind)", " before Flop"),
+            L(new PU.SummaryWin(), "Seat 3: Carol showed [Ac Ad] and won ($3.20) with a pair of Aces", "3", "Carol", null, "Ac Ad", "3.20", "a pair of Aces"),
+            L(new PU.SummaryLose(), "Seat 4: Dave (button) showed [Kc Kd] and lost with a pair of Kings", "4", "Dave", " (button)", "Kc Kd", "a pair of Kings"),
+            L(new PU.SummaryMuck(), "Seat 2: Bob (big blind) didn't show hand", "2", "Bob", " (big blind)"),
+            L(new PU.SummaryCollect(), "Seat 3: Carol collected ($3.20)", "3", "Carol", null, "3.20"),
+        },
+        ["QuaroNix"] = new[]
+        {
+            L(new QO.HandInfo(), "***** Hand History for Game 123 *****", "123"),
+            L(new QO.TableInfo(), "$10 USD NL Texas Hold'em - Thursday, June 05, 2008", "$", "10", "USD", "NL", "Hold'em", "Thursday, June 05, 2008"),
+            L(new QO.TableName(), "Table Foo (Real Money)", "Foo"),
+            L(new QO.SeatInfo(), "Seat 1: Alice ( $10 USD )", "1", "Alice", "10", "USD"),
+            L(new QU.PostSmallBlind(), "Alice posts small blind [$0.25 USD].", "Alice", "0.25"),
+            L(new QU.PostBigBlind(), "Bob posts big blind [$0.50 USD].", "Bob", "0.50"),
+            L(new QO.RoundMarker(), "** Dealing down cards **", "down cards", null),
+            L(new QU.DealCards(), "Dealt to Hero [ Ah Kd ]", "Hero", "Ah Kd"),
+            L(new QU.Call(), "Bob calls [$0.50 USD]", "Bob", "0.50"),
+            L(new QO.RoundMarker(), "** Dealing Flop ** [ 2c, 7d, Th ]", "Flop", "2c, 7d, Th"),
+            L(new QU.Check(), "Bob checks", "Bob"),
+            L(new QU.AllIn(), "Alice is all-In [$9.50 USD]", "Alice", "9.50"),
+            L(new QU.ShowdownShow(), "Hero shows [ Ah, Kd ] a pair of Kings.", "Hero", "Ah, Kd", " a pair of Kings."),
+            L(new QU.ShowdownMuck(), "Carol doesn't show [ Qs, Qh ] a pair of Queens.", "Carol", "Qs, Qh", " a pair of Queens."),
+            L(new QU.MuckHand(), "Bob does not show cards.", "Bob"),
+            L(new QU.SummaryCollect(), "Hero wins $4.50 USD", "Hero", "4.50"),
+            L(new QU.SummarySideWin(), "Bob wins $3 USD from the side pot 1 with a pair of Twos.", "Bob", "3", "a pair of Twos"),
+        },
+        ["ValleZo"] = new[]
+        {
+            L(new VO.HandInfo(), "ValleZo Hand #123: texasHoldem NoLimit (1/2 EUR) - 2013/01/02 10:20:30 CET [2013/01/02 04:20:30 ET]",
+                "123", "texasHoldem", "NoLimit", "1", "2", "EUR", "2013/01/02 10:20:30", "CET"),
+            L(new VO.TableInfo(), "Table Lyon 6-max Seat #2 is the button", "Lyon", "6", "2"),
+            L(new VO.SeatInfo(), "Seat 1: Alice (1,000 in chips)", "1", "Alice", "1,000"),
+            L(new VU.PostSmallBlind(), "Alice: posts small blind 1", "Alice", "1"),
+            L(new VU.DealCards(), "Dealt to Hero [Ah Kd]", "Hero", "Ah Kd"),
+            L(new VU.Fold(), "Carol: folds", "Carol"),
+            L(new VU.Raise(), "Hero: raises 6", "Hero", "6"),
+            L(new VU.Check(), "Bob: checks", "Bob"),
+            L(new VU.Bet(), "Hero: bets 10", "Hero", "10"),
+            L(new VU.AllIn(), "Bob: goes all-in 1,000", "Bob", "1,000"),
+            L(new VU.UncalledBetReturn(), "Uncalled bet (500) returned to Bob", "500", "Bob"),
+            L(new VU.ShowdownShow(), "Hero: shows [Ah Kd] (a pair of Kings)", "Hero", "Ah Kd", "a pair of Kings"),
+            L(new VU.ShowdownShow(), "Bob: shows [Qs Qh]", "Bob", "Qs Qh", null),
+            L(new VU.ShowdownMuck(), "Alice: mucked", "Alice"),
+            L(new VU.ShowdownMuckHand(), "Carol: mucks hand", "Carol"),
+            L(new VU.ShowdownCollect(), "Hero: collected (1,030) from pot", "Hero", "1,030"),
+            L(new VU.SummaryRake(), "Total pot 1,080 | Rake 50", "1,080", "50"),
+            L(new VU.SummaryWin(), "Seat 4: Hero (button) showed [Ah Kd] and won (1,030) with a pair of Kings", "4", "Hero", "(button)", "Ah Kd", "1,030", "a pair of Kings"),
+            L(new VU.SummaryLose(), "Seat 2: Bob  showed [Qs Qh] and lost", "2", "Bob", null, "Qs Qh", null),
+            L(new VU.SummaryCollect(), "Seat 4: Hero (button) collected (1,030) from pot", "4", "Hero", "(button)", "1,030"),
+            L(new VU.SummaryFold(), "Seat 3: Carol (big blind) folded", "3", "Carol", "(big blind)"),
+        },
+        ["VelvaTix"] = new[]
+        {
+            L(new TO.HandStartMarker(), VelvaTixCash, "987654"),
+            L(new TO.HandInfo(), VelvaTixCash, "BetOnline Poker", "987654", "Hold'em", "N", "$", "0.50", "1", "2013-01-02 03:04:05 ET"),
+            L(new TO.HandInfo(), "Tiger Gaming Game #5: Omaha Limit (€1/2) - 2013-01-02 03:04:05 ET", "Tiger Gaming", "5", "Omaha", null, "€", "1", "2", "2013-01-02 03:04:05 ET"),
+            L(new TO.HandInfo(), "PayNoRake Game #6: Hold'em ($1/2) - x", "PayNoRake", "6", "Hold'em", null, "$", "1", "2", "x"),
+            L(new TO.TableInfo(), "Table 'Dallas' 6-max, Seat #1 is the button", "Dallas", "6", "1"),
+            L(new TO.SeatInfo(), "Seat 1: Alice ($25 in chips)", "1", "Alice", "25"),
+            L(new TO.SeatInfo(), "Seat 2: Bob (40 in chips)", "2", "Bob", "40"),
+            L(new TO.AnteProcessed(), "Alice: ante processed 0.10", "Alice"),
+            L(new TU.PostSmallBlind(), "Alice: posts small blind €0.25", "Alice", "0.25"),
+            L(new TU.PostBigBlind(), "Bob: posts big blind €0.50", "Bob", "0.50"),
+            L(new TU.PostBigBlind(), "Carol: post now 0.50", "Carol", "0.50"),
+            L(new TU.PostBigBlind(), "Eve: post dead €0.50", "Eve", "0.50"),
+            L(new TU.PostBigAndSmallBlind(), "Dave: posts small blind + big blind €0.75", "Dave", "0.75"),
+            L(new TU.RoundCards(), "*** HOLE CARDS ***", "HOLE CARDS ", null, null),
+            L(new TU.DealCards(), "Dealt to Hero [Ah Kd]", "Hero", "Ah Kd"),
+            L(new TU.Fold(), "Dave: folds", "Dave"),
+            L(new TU.Raise(), "Hero: raises €1 to €1.50", "Hero", "1", "1.50", null),
+            L(new TU.Call(), "Bob: calls €1", "Bob", "1", null),
+            L(new TU.RoundCards(), "*** FLOP *** [2c 7d Th]", "FLOP ", "2c 7d Th", null),
+            L(new TU.Check(), "Bob: checks", "Bob"),
+            L(new TU.Bet(), "Hero: bets €2", "Hero", "2", null),
+            L(new TU.Call(), "Bob: calls €2 and is all in", "Bob", "2", " and is all in"),
+            L(new TU.RoundCards(), "*** TURN *** [2c 7d Th][Js]", "TURN ", "2c 7d Th", "Js"),
+            L(new TU.Bet(), "Hero: bets €1.50 and is all in", "Hero", "1.50", " and is all in"),
+            L(new TU.UncalledBetReturn(), "Uncalled bet (€0.50) returned to Hero", "0.50", "Hero"),
+            L(new TU.ShowdownShow(), "Hero shows Ah Kd", "Hero", "Ah Kd"),
+            L(new TU.ShowdownMuck(), "Carol: doesn't show hand", "Carol"),
+            L(new TU.ShowdownMuckHand(), "Bob: mucks hand", "Bob"),
+            L(new TU.ShowdownSideCollect(), "Hero collected €1 from side pot", "Hero", "1"),
+            L(new TU.ShowdownCollect(), "Hero collected €6.50 from main pot", "Hero", "6.50", " main"),
+            L(new TU.ShowdownCollect(), "Hero collected €6.50 from pot", "Hero", "6.50", null),
+            L(new TU.BoardCards(), "Board [2c 7d Th Js 4h]", "2c 7d Th Js 4h"),
+            L(new TU.SummaryRake(), "Total pot €7 | Rake €0.50", "7", "0.50"),
+            L(new TU.SummaryWin(), "Seat 6: Hero showed [Ah Kd] and won (6.50)", "Hero", "Ah Kd", "6.50"),
+            L(new TU.SummaryLose(), "Seat 2: Bob showed [Qs Qh] but did not win", "Bob", "Qs Qh"),
+            L(new TU.SummaryCollect(), "Seat 6: Hero collected (€6.50)", "Hero", "6.50"),
+            L(new TU.SummaryMuck(), "Seat 3: Carol didn't show hand", "Carol"),
+            L(new TU.SummaryFold(), "Seat 4: Dave folded before Flop", "Dave", " before Flop"),
+        },
+    };
+}
