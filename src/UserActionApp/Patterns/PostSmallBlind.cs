@@ -22,59 +22,18 @@ namespace VelvaTix.UserActionPatterns
         }
     }
 
-    /// <summary>
-    /// Runner for "(.*)\:\sposts\ssmall\sblind\s\u20AC?([,.\d]+)".
-    /// </summary>
-    internal class PostSmallBlindRunner139 : RegexRunner
+    internal class PostSmallBlindRunner139 : PlayerLineRunner
     {
-        private const string DigitClass = "\0\u0004\u0001,-./\t";
-
-        protected override void Go()
+        protected override int MatchAfterName(string text, int pos, int end)
         {
-            string text = runtext;
-            int start = runtextpos;
-            int end = runtextend;
-            int nameEnd = start;
-            while (nameEnd < end && char.ToLower(text[nameEnd], CultureInfo.CurrentCulture) != '\n')
-                nameEnd++;
-            for (; nameEnd >= start; nameEnd--)
-            {
-                int pos = nameEnd;
-                if (pos >= end || char.ToLower(text[pos++], CultureInfo.CurrentCulture) != ':'
-                    || !PostBigBlindRunner140.MatchSpaceAndWord(text, ref pos, end, "posts")
-                    || !PostBigBlindRunner140.MatchSpaceAndWord(text, ref pos, end, "small")
-                    || !PostBigBlindRunner140.MatchSpaceAndWord(text, ref pos, end, "blind")
-                    || !PostBigBlindRunner140.MatchSpaceAndWord(text, ref pos, end, ""))
-                    continue;
-                if (pos < end && char.ToLower(text[pos], CultureInfo.CurrentCulture) == '\u20AC')
-                    pos++;
-                int amountStart = pos;
-                while (pos < end && RegexRunner.CharInClass(char.ToLower(text[pos], CultureInfo.CurrentCulture), DigitClass))
-                    pos++;
-                if (pos == amountStart)
-                    continue;
-                Capture(1, start, nameEnd);
-                Capture(2, amountStart, pos);
-                Capture(0, start, pos);
-                runtextpos = pos;
-                return;
-            }
-        }
-
-        protected override bool FindFirstChar()
-        {
-            while (runtextpos < runtextend)
-            {
-                if (char.ToLower(runtext[runtextpos], CultureInfo.CurrentCulture) != '\n')
-                    return true;
-                runtextpos++;
-            }
-            return false;
-        }
-
-        protected override void InitTrackCount()
-        {
-            runtrackcount = 4;
+            if (pos >= end || char.ToLower(text[pos++], CultureInfo.CurrentCulture) != ':'
+                || !MatchWords(text, ref pos, end, "posts", "small", "blind", ""))
+                return -1;
+            int amountStart = MatchAmount(text, ref pos, end);
+            if (amountStart < 0)
+                return -1;
+            Capture(2, amountStart, pos);
+            return pos;
         }
     }
 }
