@@ -3,11 +3,11 @@ namespace BraraLia.OtherPatterns
 	using System;
 	using System.Globalization;
 	using System.Text.RegularExpressions;
+	using RunnerText = PokerStars.UserActionPatterns.RunnerText;
 	
 	
 	internal class TourneyHandInfoRunner87 : System.Text.RegularExpressions.RegexRunner
 	{
-		private const string SpaceClass = "\0\0\u0001d";
 		private const string DigitClass = "\0\0\u0001\t";
 		private const string AmountClass = "\0\u0004\u0001,-./\t";
 		
@@ -46,36 +46,17 @@ namespace BraraLia.OtherPatterns
 			return true;
 		}
 		
-		private static bool Space(string s, ref int pos, int end)
-		{
-			if (pos >= end || !RegexRunner.CharInClass(Lower(s[pos]), SpaceClass))
-			{
-				return false;
-			}
-			pos++;
-			return true;
-		}
-		
 		// \s+, greedy: no shorter run lets more of the pattern match
 		private static bool Spaces(string s, ref int pos, int end)
 		{
-			if (!Space(s, ref pos, end))
+			if (!RunnerText.Space(s, ref pos, end))
 			{
 				return false;
 			}
-			while (Space(s, ref pos, end))
+			while (RunnerText.Space(s, ref pos, end))
 			{
 			}
 			return true;
-		}
-		
-		private static int LineEnd(string s, int pos, int end)
-		{
-			while (pos < end && Lower(s[pos]) != '\n')
-			{
-				pos++;
-			}
-			return pos;
 		}
 		
 		private void Set(int group, int start, int stop)
@@ -108,7 +89,7 @@ namespace BraraLia.OtherPatterns
 				bool found = Word(s, ref i, end, words[0]);
 				for (int k = 1; k < words.Length && found; k++)
 				{
-					found = Space(s, ref i, end) && Word(s, ref i, end, words[k]);
+					found = RunnerText.SpaceThen(s, ref i, end, words[k]);
 				}
 				if (!found || !Header(s, i, end))
 				{
@@ -132,7 +113,7 @@ namespace BraraLia.OtherPatterns
 		// from "\sGame" to the end, the optional table first
 		private bool Header(string s, int i, int end)
 		{
-			if (!Space(s, ref i, end) || !Word(s, ref i, end, "game") || !Space(s, ref i, end) || !Word(s, ref i, end, "#")
+			if (!RunnerText.SpaceThen(s, ref i, end, "game") || !RunnerText.SpaceThen(s, ref i, end, "#")
 				|| !Run(s, ref i, end, DigitClass, 2) || !Word(s, ref i, end, ":") || !Spaces(s, ref i, end)
 				|| !Word(s, ref i, end, "tournament") || !Spaces(s, ref i, end) || !Word(s, ref i, end, "#")
 				|| !Run(s, ref i, end, DigitClass, 3) || i >= end || (Lower(s[i]) != ',' && Lower(s[i]) != '.'))
@@ -164,11 +145,11 @@ namespace BraraLia.OtherPatterns
 			{
 				int fee = k;
 				if (Word(s, ref fee, end, "+\u20AC") && Run(s, ref fee, end, AmountClass, 0)
-					&& Space(s, ref fee, end) && Word(s, ref fee, end, "eur") && Game(s, fee, end))
+					&& RunnerText.SpaceThen(s, ref fee, end, "eur") && Game(s, fee, end))
 				{
 					return true;
 				}
-				if (Space(s, ref k, end) && Word(s, ref k, end, "eur") && Game(s, k, end))
+				if (RunnerText.SpaceThen(s, ref k, end, "eur") && Game(s, k, end))
 				{
 					return true;
 				}
@@ -181,7 +162,7 @@ namespace BraraLia.OtherPatterns
 				return true;
 			}
 			// a later "FPPs" only leaves fewer places for the game to begin, so the first one decides
-			int lineEnd = LineEnd(s, i, end);
+			int lineEnd = RunnerText.LineEnd(s, i, end);
 			for (k = i; k < lineEnd; k++)
 			{
 				int rest = k;
@@ -213,12 +194,12 @@ namespace BraraLia.OtherPatterns
 				return false;
 			}
 			Set(7, game, i);
-			if (!Space(s, ref i, end))
+			if (!RunnerText.Space(s, ref i, end))
 			{
 				return false;
 			}
 			int kind = i;
-			if ((Word(s, ref kind, end, "no") || Word(s, ref kind, end, "fixed") || Word(s, ref kind, end, "pot")) && Space(s, ref kind, end))
+			if ((Word(s, ref kind, end, "no") || Word(s, ref kind, end, "fixed") || Word(s, ref kind, end, "pot")) && RunnerText.Space(s, ref kind, end))
 			{
 				Set(8, i, kind);
 				i = kind;
@@ -234,8 +215,8 @@ namespace BraraLia.OtherPatterns
 				return false;
 			}
 			int ante = i;
-			if (Word(s, ref ante, end, "ante") && Space(s, ref ante, end) && Run(s, ref ante, end, DigitClass, 10)
-				&& Word(s, ref ante, end, ",") && Space(s, ref ante, end))
+			if (Word(s, ref ante, end, "ante") && RunnerText.Space(s, ref ante, end) && Run(s, ref ante, end, DigitClass, 10)
+				&& Word(s, ref ante, end, ",") && RunnerText.Space(s, ref ante, end))
 			{
 				i = ante;
 			}
@@ -244,11 +225,11 @@ namespace BraraLia.OtherPatterns
 				Set(10, -1, -1);
 			}
 			if (!Run(s, ref i, end, DigitClass, 11) || !Word(s, ref i, end, "/") || !Run(s, ref i, end, DigitClass, 12)
-				|| !Word(s, ref i, end, ")") || !Space(s, ref i, end) || !Word(s, ref i, end, "-") || !Spaces(s, ref i, end))
+				|| !Word(s, ref i, end, ")") || !RunnerText.SpaceThen(s, ref i, end, "-") || !Spaces(s, ref i, end))
 			{
 				return false;
 			}
-			Set(13, i, LineEnd(s, i, end));
+			Set(13, i, RunnerText.LineEnd(s, i, end));
 			return true;
 		}
 		
