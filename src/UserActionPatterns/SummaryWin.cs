@@ -15,7 +15,7 @@ namespace Alvazo.UserActionPatterns {
 
         // 4 metagroups include whole regex.capture, username, rake, description
         public SummaryWin()
-            : base("[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s*[wv]i\\s?ns\\s*main\\s*p[oc]t\\s*\\[(.*?)\\]\\s*(?:\\((.*?)\\s*\\)?)?$",
+            : base("[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s*[wv]i\\s?ns\\s*(?:the\\s*)?main\\s*p[oc]t\\s*\\[(.*?)\\]\\s*(?:\\((.*?)\\s*\\)?)?$",
                    RegexOptions.IgnoreCase | RegexOptions.Compiled) {
         }
     }

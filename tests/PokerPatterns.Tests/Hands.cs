@@ -56,6 +56,8 @@ public static class Hands
             L(new AU.ShowdownMuckHand(), "Dealer: Alice mucked", "Alice"),
             L(new AU.SummaryWin(), "Dealer: Hero wins main pot [240] (a pair of Kings)", "Hero", "240", "a pair of Kings"),
             L(new AU.SummaryCollect(), "Dealer: Hero wins main pot [240]", "Hero", "240"),
+            L(new AU.SummaryWin(), "dealer: player2 wins the main pot [1%] (Ks Kh - two pair . Kings and fours)", "player2", "1%", "Ks Kh - two pair . Kings and fours"),
+            L(new AU.SummaryCollect(), "Dealer: Hero wins the main pot [240]", "Hero", "240"),
         },
         ["BraraLia"] = new[]
         {
@@ -251,9 +253,12 @@ public static class Hands
             L(new VU.ShowdownCollect(), "Hero: collected (1,030) from pot", "Hero", "1,030"),
             L(new VU.SummaryRake(), "Total pot 1,080 | Rake 50", "1,080", "50"),
             L(new VU.SummaryWin(), "Seat 4: Hero (button) showed [Ah Kd] and won (1,030) with a pair of Kings", "4", "Hero", "(button)", "Ah Kd", "1,030", "a pair of Kings"),
-            L(new VU.SummaryLose(), "Seat 2: Bob  showed [Qs Qh] and lost", "2", "Bob", null, "Qs Qh", null),
+            L(new VU.SummaryLose(), "Seat 2: Bob showed [Qs Qh] and lost", "2", "Bob", null, "Qs Qh", null),
             L(new VU.SummaryCollect(), "Seat 4: Hero (button) collected (1,030) from pot", "4", "Hero", "(button)", "1,030"),
             L(new VU.SummaryFold(), "Seat 3: Carol (big blind) folded", "3", "Carol", "(big blind)"),
+            L(new VU.SummaryWin(), "Seat 5: Eve showed [Js Jh] and won (50)", "5", "Eve", null, "Js Jh", "50", null),
+            L(new VU.SummaryCollect(), "Seat 5: Eve collected (50) from pot", "5", "Eve", null, "50"),
+            L(new VU.SummaryFold(), "Seat 6: Dave folded", "6", "Dave", null),
         },
         ["VelvaTix"] = new[]
         {

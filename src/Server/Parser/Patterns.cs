@@ -14,7 +14,7 @@ namespace Alvazo.UserActionPatterns
     public class SummaryCollect : Regex
     {
         public SummaryCollect()
-            : base("[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s*[wv]i\\s?ns\\s*main\\s*p[oc]t\\s*\\[(.*?)\\][^()]*$",
+            : base("[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s*[wv]i\\s?ns\\s*(?:the\\s*)?main\\s*p[oc]t\\s*\\[(.*?)\\][^()]*$",
                    RegexOptions.IgnoreCase | RegexOptions.Compiled)
         {
         }

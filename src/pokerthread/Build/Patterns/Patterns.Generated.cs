@@ -6,7 +6,7 @@ namespace ValleZo.UserActionPatterns
     public class SummaryCollect : System.Text.RegularExpressions.Regex
     {
         public SummaryCollect()
-            : base(@"Seat\s([\d]+)\:\s(.*?)\s(\((?:button|small\sblind|big\sblind)\))?\scollected\s\(([\d\s,.]+)\)\sfrom\spot",
+            : base(@"Seat\s([\d]+)\:\s(.*?)\s(?:(\((?:button|small\sblind|big\sblind)\))\s)?collected\s\(([\d\s,.]+)\)\sfrom\spot",
                    System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled)
         {
         }
@@ -14,7 +14,7 @@ namespace ValleZo.UserActionPatterns
     public class SummaryFold : System.Text.RegularExpressions.Regex
     {
         public SummaryFold()
-            : base(@"Seat\s([\d]+)\:\s(.*?)\s(\((?:button|small\sblind|big\sblind)\))?\sfolded",
+            : base(@"Seat\s([\d]+)\:\s(.*?)\s(?:(\((?:button|small\sblind|big\sblind)\))\s)?folded",
                    System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled)
         {
         }
