@@ -1,8 +1,4 @@
-using System.Reflection;
-using System.Resources;
 using System.Text.RegularExpressions;
-
-[assembly: AssemblyVersion("1.0.0.1042")]
 
 namespace ValleZo.UserActionPatterns {
     /// <summary>
