@@ -4,7 +4,7 @@ namespace Alvazo.UserActionPatterns
 {
 	#region Code Factory
 	
-	internal class DealCardsRunner48 : RegexRunner
+	internal class DealCardsRunner : RegexRunner
 	{
 		private const int StepDealer = 0;
 		private const int StepDealing = 1;
@@ -250,11 +250,11 @@ namespace Alvazo.UserActionPatterns
 		#endregion
 	}
 	
-	internal class DealCardsFactory48 : RegexRunnerFactory
+	internal class DealCardsFactory : RegexRunnerFactory
 	{
 		protected override RegexRunner CreateInstance()
 		{
-			return new DealCardsRunner48();
+			return new DealCardsRunner();
 		}
 	}
 	
@@ -272,7 +272,7 @@ namespace Alvazo.UserActionPatterns
 		{
 		   pattern = "[dD]ea[lI\\|]er[:;]\\s*[dD]ea[ltI\\|]ing\\s+?h[oc][ltI\\|]e\\s+?[cC]ards";
 		   roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-		   factory = new DealCardsFactory48();
+		   factory = new DealCardsFactory();
 		   capsize = 1;
 		   InitializeReferences();
 		}

@@ -10,13 +10,13 @@ namespace Alvazo.UserActionPatterns
 		public   PostBigBlind() {
 			pattern = "[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s*(?:[pP][oc]sts\\s*[B8][B8]|makes\\s*up\\s*for\\s*missed\\s*[B8][B8])";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new PostBigBlindFactory50();
+			factory = new PostBigBlindFactory();
 			capsize = 2;
 			InitializeReferences();
 		}
 	}
 	
-	internal class FoldRunner51 : RegexRunner
+	internal class FoldRunner : RegexRunner
 	{
 		private enum Step { Start, Body, Capture, Verb, Ending, Backtrack, Done }
 	
@@ -235,12 +235,12 @@ namespace Alvazo.UserActionPatterns
 		}
 	}
 	
-	internal class FoldFactory51 : RegexRunnerFactory
+	internal class FoldFactory : RegexRunnerFactory
 	{
 	
 		protected override RegexRunner CreateInstance() {
 	
-			return new FoldRunner51();
+			return new FoldRunner();
 		}
 	}
 	
@@ -249,13 +249,13 @@ namespace Alvazo.UserActionPatterns
 	
 			pattern = "[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s?[fF][oO0c]\\s?[lI|]ds";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new FoldFactory51();
+			factory = new FoldFactory();
 			capsize = 2;
 			InitializeReferences();
 		}
 	}
 	
-	internal class CheckRunner52 : RegexRunner
+	internal class CheckRunner : RegexRunner
 	{
 		private enum Step { Start, Body, Capture, Ch, Ec, Ending, Backtrack, Done }
 	
@@ -488,12 +488,12 @@ namespace Alvazo.UserActionPatterns
 		}
 	}
 	
-	internal class CheckFactory52 : RegexRunnerFactory
+	internal class CheckFactory : RegexRunnerFactory
 	{
 	
 		protected override RegexRunner CreateInstance() {
 	
-			return new CheckRunner52();
+			return new CheckRunner();
 		}
 	}
 	
@@ -502,13 +502,13 @@ namespace Alvazo.UserActionPatterns
 	
 			pattern = "[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s?[cC]h\\s?e[c]\\s?[hk]s";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new CheckFactory52();
+			factory = new CheckFactory();
 			capsize = 2;
 			InitializeReferences();
 		}
 	}
 	
-	internal class ShowdownMuckHandRunner53 : RegexRunner
+	internal class ShowdownMuckHandRunner : RegexRunner
 	{
 		private enum Step { Start, Body, Capture, Mu, C, Kh, Ending, Backtrack, Done }
 	
@@ -754,12 +754,12 @@ namespace Alvazo.UserActionPatterns
 		}
 	}
 	
-	internal class ShowdownMuckHandFactory53 : RegexRunnerFactory
+	internal class ShowdownMuckHandFactory : RegexRunnerFactory
 	{
 	
 		protected override RegexRunner CreateInstance() {
 	
-			return new ShowdownMuckHandRunner53();
+			return new ShowdownMuckHandRunner();
 		}
 	}
 	
@@ -768,7 +768,7 @@ namespace Alvazo.UserActionPatterns
 	
 			pattern = "[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s?[mM]u\\s?c\\s?[kh]\\s?ed";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new ShowdownMuckHandFactory53();
+			factory = new ShowdownMuckHandFactory();
 			capsize = 2;
 			InitializeReferences();
 		}

@@ -4,7 +4,7 @@ namespace Alvazo.UserActionPatterns
 {
 	#region Code Factory
 	
-	internal class PostBigBlindRunner50 : RegexRunner
+	internal class PostBigBlindRunner : RegexRunner
 	{
 		private const int StepDealer = 0;
 		private const int StepName = 1;
@@ -464,11 +464,11 @@ namespace Alvazo.UserActionPatterns
 		#endregion
 	}
 	
-	internal class PostBigBlindFactory50 : RegexRunnerFactory
+	internal class PostBigBlindFactory : RegexRunnerFactory
 	{
 		protected override RegexRunner CreateInstance()
 		{
-			return new PostBigBlindRunner50();
+			return new PostBigBlindRunner();
 		}
 	}
 	

@@ -4,7 +4,7 @@ namespace Alvazo.UserActionPatterns
 {
 	#region Code Factory
 	
-	internal class PostSmallBlindRunner49 : RegexRunner
+	internal class PostSmallBlindRunner : RegexRunner
 	{
 		private const int StepDealer = 0;
 		private const int StepName = 1;
@@ -282,11 +282,11 @@ namespace Alvazo.UserActionPatterns
 		#endregion
 	}
 	
-	internal class PostSmallBlindFactory49 : RegexRunnerFactory
+	internal class PostSmallBlindFactory : RegexRunnerFactory
 	{
 		protected override RegexRunner CreateInstance()
 		{
-			return new PostSmallBlindRunner49();
+			return new PostSmallBlindRunner();
 		}
 	}
 	
@@ -304,7 +304,7 @@ namespace Alvazo.UserActionPatterns
 		{
 		   pattern = "[dD]ea[lI\\|]er[:;]\\s*(.*?)\\s*[pP][oc]sts\\s*[S5][B8]";
 		   roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-		   factory = new PostSmallBlindFactory49();
+		   factory = new PostSmallBlindFactory();
 		   capsize = 2;
 		   InitializeReferences();
 		}

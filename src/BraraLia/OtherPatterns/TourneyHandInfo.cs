@@ -6,7 +6,7 @@ namespace BraraLia.OtherPatterns
 	using RunnerText = PokerStars.UserActionPatterns.RunnerText;
 	
 	
-	internal class TourneyHandInfoRunner87 : System.Text.RegularExpressions.RegexRunner
+	internal class TourneyHandInfoRunner : System.Text.RegularExpressions.RegexRunner
 	{
 		private const string DigitClass = "\0\0\u0001\t";
 		private const string AmountClass = "\0\u0004\u0001,-./\t";
@@ -79,7 +79,7 @@ namespace BraraLia.OtherPatterns
 		
 		protected override void Go()
 		{
-			TourneyHandInfoRunner87 ge = this;
+			TourneyHandInfoRunner ge = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -251,12 +251,12 @@ namespace BraraLia.OtherPatterns
 		}
 	}
 	
-	internal class TourneyHandInfoFactory87 : System.Text.RegularExpressions.RegexRunnerFactory
+	internal class TourneyHandInfoFactory : System.Text.RegularExpressions.RegexRunnerFactory
 	{
 		
 		protected override System.Text.RegularExpressions.RegexRunner CreateInstance()
 		{
-			return new TourneyHandInfoRunner87();
+			return new TourneyHandInfoRunner();
 		}
 	}
 	
@@ -267,7 +267,7 @@ namespace BraraLia.OtherPatterns
 		{
 			pattern = "((?:PlanetWin365(?:\\sPro)?|KK\\sPoker|Hive\\sPoker|Planetwin\\sPoker\\sIT))\\sGame\\s\\#(\\d+)\\:\\s+Tournament\\s+\\#(\\d+)[,.]\\s+(?:Table\\s+\\#(\\d+)\\,\\s+)?(?:\\u20AC([,.\\d]+)\\+\\u20AC([,.\\d]+)(?:\\+\\u20AC[,.\\d]+)?\\sEUR|Freeroll|.*?FPPs.*?)\\s+(Hold\\\'em|Omaha)\\s([nN]o\\s|[fF]ixed\\s|[pP]ot\\s)?Limit\\s+\\-\\s+Level\\s+(\\d+)\\s+\\((?:ante\\s(\\d+),\\s)?(\\d+)\\/(\\d+)\\)\\s\\-\\s+(.*)";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new TourneyHandInfoFactory87();
+			factory = new TourneyHandInfoFactory();
 			capsize = 14;
 			InitializeReferences();
 		}

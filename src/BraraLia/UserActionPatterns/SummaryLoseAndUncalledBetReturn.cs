@@ -11,21 +11,21 @@ namespace BraraLia.UserActionPatterns {
 	  public SummaryLose() {
 	    this.pattern = "Seat\\s(\\d+)\\:\\s(.*?)(\\s\\(.*\\))?\\sshowed\\s\\[(.*)\\]\\sand\\slost\\swith\\s(.*)";
 	    this.roptions = (RegexOptions.IgnoreCase | RegexOptions.Compiled);
-	    this.factory = new SummaryLoseFactory78();
+	    this.factory = new SummaryLoseFactory();
 	    this.capsize = 6;
 	    this.InitializeReferences();
 	  }
 	}
 
-	internal class SummaryLoseFactory78 : RegexRunnerFactory {
+	internal class SummaryLoseFactory : RegexRunnerFactory {
 	  protected override System.Text.RegularExpressions.RegexRunner CreateInstance() {
-	    return new SummaryLoseRunner78();
+	    return new SummaryLoseRunner();
 	  }
 	}
 
-	internal class SummaryLoseRunner78 : RegexRunner {
+	internal class SummaryLoseRunner : RegexRunner {
 	  protected override void Go() {
-	    SummaryLoseRunner78 jb = this;
+	    SummaryLoseRunner jb = this;
 	    int a;
 	    string b = this.runtext;
 	    int c;
@@ -395,21 +395,21 @@ namespace BraraLia.UserActionPatterns {
 	  public UncalledBetReturn() {
 	    this.pattern = "Uncalled\\sbet\\s\\(\\u20AC?([,.\\d]+)\\)\\sreturned\\sto\\s(.*)";
 	    this.roptions = (RegexOptions.IgnoreCase | RegexOptions.Compiled);
-	    this.factory = new UncalledBetReturnFactory79();
+	    this.factory = new UncalledBetReturnFactory();
 	    this.capsize = 3;
 	    this.InitializeReferences();
 	  }
 	}
 
-	internal class UncalledBetReturnFactory79 : RegexRunnerFactory {
+	internal class UncalledBetReturnFactory : RegexRunnerFactory {
 	  protected override System.Text.RegularExpressions.RegexRunner CreateInstance() {
-	    return new UncalledBetReturnRunner79();
+	    return new UncalledBetReturnRunner();
 	  }
 	}
 
-	internal class UncalledBetReturnRunner79 : RegexRunner {
+	internal class UncalledBetReturnRunner : RegexRunner {
 	  protected override void Go() {
-	    UncalledBetReturnRunner79 ea = this;
+	    UncalledBetReturnRunner ea = this;
 	    int a;
 	    string b = this.runtext;
 	    int c;

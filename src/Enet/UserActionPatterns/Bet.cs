@@ -6,9 +6,9 @@ namespace Enet.UserActionPatterns
 	using System.Globalization;
 	using System.Text.RegularExpressions;
 
-	internal class BetRunner4:RegexRunner {
+	internal class BetRunner:RegexRunner {
 		protected override void Go() {
-			BetRunner4 fm = this;
+			BetRunner fm = this;
 			int pos;
 			string tmpstr = runtext;
 			int stack;
@@ -255,9 +255,9 @@ namespace Enet.UserActionPatterns
 		}
 
 	}
-	internal class BetFactory4 : RegexRunnerFactory {
+	internal class BetFactory : RegexRunnerFactory {
 		protected override RegexRunner CreateInstance() {
-			return new BetRunner4();
+			return new BetRunner();
 		}
 
 	}
@@ -269,7 +269,7 @@ namespace Enet.UserActionPatterns
 			roptions = System.Text.RegularExpressions.RegexOptions.IgnoreCase
 			| System.Text.RegularExpressions.RegexOptions.Compiled
 			;
-			factory = new BetFactory4();
+			factory = new BetFactory();
 			capsize = 3;
 			InitializeReferences();
 #pragma warning restore 429

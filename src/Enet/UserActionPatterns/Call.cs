@@ -6,9 +6,9 @@ namespace Enet.UserActionPatterns
 	using System.Globalization;
 	using System.Text.RegularExpressions;
 
-	internal class CallRunner3:RegexRunner {
+	internal class CallRunner:RegexRunner {
 		protected override void Go() {
-			CallRunner3 fm = this;
+			CallRunner fm = this;
 			int pos;
 			string tmpstr = runtext;
 			int stack;
@@ -256,9 +256,9 @@ namespace Enet.UserActionPatterns
 		}
 
 	}
-	internal class CallFactory3 : RegexRunnerFactory {
+	internal class CallFactory : RegexRunnerFactory {
 		protected override RegexRunner CreateInstance() {
-			return new CallRunner3();
+			return new CallRunner();
 		}
 
 	}
@@ -270,7 +270,7 @@ namespace Enet.UserActionPatterns
 			roptions = System.Text.RegularExpressions.RegexOptions.IgnoreCase
 			| System.Text.RegularExpressions.RegexOptions.Compiled
 			;
-			factory = new CallFactory3();
+			factory = new CallFactory();
 			capsize = 3;
 			InitializeReferences();
 #pragma warning restore 429

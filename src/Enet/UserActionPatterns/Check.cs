@@ -6,9 +6,9 @@ namespace Enet.UserActionPatterns
 	using System.Globalization;
 	using System.Text.RegularExpressions;
 
-	internal class CheckRunner2:RegexRunner {
+	internal class CheckRunner:RegexRunner {
 		protected override void Go() {
-			CheckRunner2 fm = this;
+			CheckRunner fm = this;
 			int pos;
 			string tmpstr = runtext;
 			int stack;
@@ -188,9 +188,9 @@ namespace Enet.UserActionPatterns
 		}
 
 	}
-	internal class CheckFactory2 : RegexRunnerFactory {
+	internal class CheckFactory : RegexRunnerFactory {
 		protected override RegexRunner CreateInstance() {
-			return new CheckRunner2();
+			return new CheckRunner();
 		}
 
 	}
@@ -202,7 +202,7 @@ namespace Enet.UserActionPatterns
 			roptions = System.Text.RegularExpressions.RegexOptions.IgnoreCase
 			| System.Text.RegularExpressions.RegexOptions.Compiled
 			;
-			factory = new CheckFactory2();
+			factory = new CheckFactory();
 			capsize = 2;
 			InitializeReferences();
 #pragma warning restore 429

@@ -6,9 +6,9 @@ namespace Enet.UserActionPatterns
 	using System.Globalization;
 	using System.Text.RegularExpressions;
 
-	internal class FoldRunner1:RegexRunner {
+	internal class FoldRunner:RegexRunner {
 		protected override void Go() {
-			FoldRunner1 fm = this;
+			FoldRunner fm = this;
 			int pos;
 			string tmpstr = runtext;
 			int stack;
@@ -187,9 +187,9 @@ namespace Enet.UserActionPatterns
 		}
 
 	}
-	internal class FoldFactory1 : RegexRunnerFactory {
+	internal class FoldFactory : RegexRunnerFactory {
 		protected override RegexRunner CreateInstance() {
-			return new FoldRunner1();
+			return new FoldRunner();
 		}
 
 	}
@@ -201,7 +201,7 @@ namespace Enet.UserActionPatterns
 			roptions = System.Text.RegularExpressions.RegexOptions.IgnoreCase
 			| System.Text.RegularExpressions.RegexOptions.Compiled
 			;
-			factory = new FoldFactory1();
+			factory = new FoldFactory();
 			capsize = 2;
 			InitializeReferences();
 #pragma warning restore 429

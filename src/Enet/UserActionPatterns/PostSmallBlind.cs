@@ -8,7 +8,7 @@ namespace Enet.UserActionPatterns
         {
             pattern = @"(.+?)\s*\:\s+posts\s+small\s+blind\s+.([,.\d]+)";
             roptions = RegexOptions.IgnoreCase|RegexOptions.Compiled;
-            factory = new PostSmallBlindFactory10();
+            factory = new PostSmallBlindFactory();
             capsize = 3;
             InitializeReferences();
         }

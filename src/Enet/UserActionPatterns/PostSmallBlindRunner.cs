@@ -4,7 +4,7 @@ using System.Globalization;
 
 namespace Enet.UserActionPatterns
 {
-    internal class PostSmallBlindRunner10 : RegexRunner
+    internal class PostSmallBlindRunner : RegexRunner
     {
         private static readonly string[] GroupClasses = new string[] { "\0\u0004\u0001,-./\t", "\0\0\u0001d" };
 
@@ -383,12 +383,12 @@ Backward: ;
  protected override void InitTrackCount() { runtrackcount = 14; }
     
 
-    }//PostSmallBlindRunner10
+    }//PostSmallBlindRunner
 
-    internal class PostSmallBlindFactory10 : RegexRunnerFactory
+    internal class PostSmallBlindFactory : RegexRunnerFactory
     {
 		protected override RegexRunner CreateInstance() { 
-            return new PostSmallBlindRunner10();
+            return new PostSmallBlindRunner();
         }
 	}
 

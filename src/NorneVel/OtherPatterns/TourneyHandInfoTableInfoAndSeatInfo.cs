@@ -14,7 +14,7 @@ namespace NorneVel.OtherPatterns
             pattern =
                 @"((?:GG[nN]etwork))\s+Hand\s+\#(\d+)\:\s+Tournament\s+\#(\d+)\,\s+(.*)\s+(Holdem\s+|Omaha\s+)(?:No|Pot|Fixed)?Limit\s+\-\s+Level(\d+)\s+\(([,.\s\d]+)\/([,.\s\d]+)\)\s+\-\s+([\d\\\/\-.]+)\s+([\d\:]+)";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new TourneyHandInfoFactory166();
+            factory = new TourneyHandInfoFactory();
             capsize = 11;
             InitializeReferences();
         }
@@ -29,7 +29,7 @@ namespace NorneVel.OtherPatterns
             pattern =
                 @"Table\s\'(.*?)\'\s(\d+)\-[mM]ax\sSeat\s\#(\d+)\sis\sthe\sbutton";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new TableInfoFactory167();
+            factory = new TableInfoFactory();
             capsize = 4;
             InitializeReferences();
         }
@@ -43,7 +43,7 @@ namespace NorneVel.OtherPatterns
             pattern =
                 @"Seat\s(\d+)\:\s(.*)\s\((?:\u20AC|\$)?([,.\d\s]+)\sin\schips\)";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new SeatInfoFactory168();
+            factory = new SeatInfoFactory();
             capsize = 4;
             InitializeReferences();
         }

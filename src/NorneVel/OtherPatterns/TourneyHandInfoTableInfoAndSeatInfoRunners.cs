@@ -4,27 +4,27 @@ using System.Text.RegularExpressions;
 
 namespace NorneVel.OtherPatterns
 {
-    internal class TourneyHandInfoFactory166 : RegexRunnerFactory
+    internal class TourneyHandInfoFactory : RegexRunnerFactory
     {
         protected override RegexRunner CreateInstance()
         {
-            return new TourneyHandInfoRunner166();
+            return new TourneyHandInfoRunner();
         }
     }
 
-    internal class TableInfoFactory167 : RegexRunnerFactory
+    internal class TableInfoFactory : RegexRunnerFactory
     {
         protected override RegexRunner CreateInstance()
         {
-            return new TableInfoRunner167();
+            return new TableInfoRunner();
         }
     }
 
-    internal class SeatInfoFactory168 : RegexRunnerFactory
+    internal class SeatInfoFactory : RegexRunnerFactory
     {
         protected override RegexRunner CreateInstance()
         {
-            return new SeatInfoRunner168();
+            return new SeatInfoRunner();
         }
     }
 
@@ -150,7 +150,7 @@ namespace NorneVel.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> ((?:GG[nN]etwork))\s+Hand\s+\#(\d+)\:\s+Tournament\s+\#(\d+)\,\s+(.*)\s+(Holdem\s+|Omaha\s+)(?:No|Pot|Fixed)?Limit\s+\-\s+Level(\d+)\s+\(([,.\s\d]+)\/([,.\s\d]+)\)\s+\-\s+([\d\\\/\-.]+)\s+([\d\:]+) </c>.
     /// </summary>
-    internal class TourneyHandInfoRunner166 : PatternMatcherRunner
+    internal class TourneyHandInfoRunner : PatternMatcherRunner
     {
         private const string BlindClass = "\0\u0004\u0002,-./d\t";
         private const string DateClass = "\0\u0004\u0001-0\\]\t";
@@ -236,7 +236,7 @@ namespace NorneVel.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> Table\s\'(.*?)\'\s(\d+)\-[mM]ax\sSeat\s\#(\d+)\sis\sthe\sbutton </c>.
     /// </summary>
-    internal class TableInfoRunner167 : PatternMatcherRunner
+    internal class TableInfoRunner : PatternMatcherRunner
     {
         protected override void Go()
         {
@@ -287,7 +287,7 @@ namespace NorneVel.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> Seat\s(\d+)\:\s(.*)\s\((?:\u20AC|\$)?([,.\d\s]+)\sin\schips\) </c>.
     /// </summary>
-    internal class SeatInfoRunner168 : PatternMatcherRunner
+    internal class SeatInfoRunner : PatternMatcherRunner
     {
         private const string AmountClass = "\0\u0004\u0002,-./\td";
 

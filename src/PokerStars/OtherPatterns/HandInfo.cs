@@ -7,7 +7,7 @@ namespace PokerStars.OtherPatterns {
     using System.Text.RegularExpressions;
 
 
-    class HandInfoRunner112 : RegexRunner {
+    class HandInfoRunner : RegexRunner {
     private const string SpaceClass = "\0\0\u0001d";
     private const string DigitClass = "\0\0\u0001\t";
     private const string CurrencyClass = "\0\u0004\0$%\u20AC\u20AD";
@@ -50,7 +50,7 @@ namespace PokerStars.OtherPatterns {
     }
 
     protected override void Go() {
-        HandInfoRunner112 mn = this;
+        HandInfoRunner mn = this;
         int pos;
         string tc = runtext;
         int trackpos;
@@ -550,9 +550,9 @@ namespace PokerStars.OtherPatterns {
         this.runtrackcount = 34;
     }
 }
-    class HandInfoFactory112 : RegexRunnerFactory {
+    class HandInfoFactory : RegexRunnerFactory {
         protected override RegexRunner CreateInstance() {
-            return new HandInfoRunner112();
+            return new HandInfoRunner();
         }
     }
 
@@ -566,7 +566,7 @@ public class HandInfo : Regex {
     public HandInfo() {
         pattern = "(?:PokerStars)\\sGame\\s+\\#(\\d+)\\:\\s+(Hold\\'em|Omaha)(?:\\s(.)(?:ixed|ot|o))?\\sLimit\\s\\(([\\u20AC\\$])([,.\\d]+)\\/[\\u20AC\\$]([,.\\d]+)\\s(.{3})\\)\\s\\-\\s(.*)";
         roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-        factory = new HandInfoFactory112();
+        factory = new HandInfoFactory();
         capsize = 9;
         InitializeReferences();
     }

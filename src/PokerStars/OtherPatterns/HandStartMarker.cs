@@ -5,9 +5,9 @@ namespace PokerStars.OtherPatterns
 	/// <summary>
 	/// Custom RegexRunnerFactory that uses the C# generated RegexRunner.
 	/// </summary>
-	internal class HandStartMarkerFactory113 : RegexRunnerFactory
+	internal class HandStartMarkerFactory : RegexRunnerFactory
 	{
-		protected override RegexRunner CreateInstance() { return new HandStartMarkerRunner113(); }
+		protected override RegexRunner CreateInstance() { return new HandStartMarkerRunner(); }
 	}
 
 	/// <summary>
@@ -19,7 +19,7 @@ namespace PokerStars.OtherPatterns
 		{
 			pattern = @"(?:PokerStars)\s(?:Game|Hand)\s\#(\d+)\:";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new HandStartMarkerFactory113();
+			factory = new HandStartMarkerFactory();
 			capsize = 2;
 			InitializeReferences();
 		}

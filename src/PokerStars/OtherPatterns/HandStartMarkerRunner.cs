@@ -6,7 +6,7 @@ namespace PokerStars.OtherPatterns {
     using System.Globalization;
     using System.Text.RegularExpressions;
 
-    class HandStartMarkerRunner113 : RegexRunner {
+    class HandStartMarkerRunner : RegexRunner {
     private const string SpaceClass = "\0\0\u0001d";
     private const string DigitClass = "\0\0\u0001\t";
 
@@ -37,7 +37,7 @@ namespace PokerStars.OtherPatterns {
     }
 
     protected override void Go() {
-        HandStartMarkerRunner113 cc = this;
+        HandStartMarkerRunner cc = this;
         int pos;
         int handtextlength;
         string tc = runtext;

@@ -11,7 +11,7 @@ namespace PokerStars.UserActionPatterns
 		{
 			pattern = "(.*)\\:\\sposts\\sbig\\sblind\\s[\\u20AC\\$]?([,.\\d]+)";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new PostBigBlindFactory93();
+			factory = new PostBigBlindFactory();
 			capsize = 3;
 			InitializeReferences();
 		}

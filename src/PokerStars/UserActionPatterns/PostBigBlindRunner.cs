@@ -5,12 +5,12 @@ using System.Text.RegularExpressions;
 
 namespace PokerStars.UserActionPatterns
 {
-	internal class PostBigBlindFactory93 : RegexRunnerFactory
+	internal class PostBigBlindFactory : RegexRunnerFactory
 	{
-		protected override RegexRunner CreateInstance(){ return new PostBigBlindRunner93();}
+		protected override RegexRunner CreateInstance(){ return new PostBigBlindRunner();}
 	}
 
-	internal class PostBigBlindRunner93 : RegexRunner {
+	internal class PostBigBlindRunner : RegexRunner {
 		private const string SpaceClass = "\0\0\u0001d";
 		private const string CurrencyClass = "\0\u0004\0$%\u20AC\u20AD";
 		private const string AmountClass = "\0\u0004\u0001,-./\t";

@@ -11,7 +11,7 @@ namespace PokerStars.UserActionPatterns
 		{
 			pattern = "(.*)\\:\\sposts\\ssmall\\sblind\\s[\\u20AC\\$]?([,.\\d]+)";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new PostSmallBlindFactory92();
+			factory = new PostSmallBlindFactory();
 			capsize = 3;
 			InitializeReferences();
 		}

@@ -4,13 +4,13 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace PokerStars.UserActionPatterns {
-	internal class PostSmallBlindFactory92 : RegexRunnerFactory {
+	internal class PostSmallBlindFactory : RegexRunnerFactory {
 		protected override RegexRunner CreateInstance() {
-			return new PostSmallBlindRunner92();
+			return new PostSmallBlindRunner();
 		}
 	}
 
-	internal class PostSmallBlindRunner92 : RegexRunner {
+	internal class PostSmallBlindRunner : RegexRunner {
 		private const string SpaceClass = "\0\0\u0001d";
 		private const string CurrencyClass = "\0\u0004\0$%\u20AC\u20AD";
 		private const string AmountClass = "\0\u0004\u0001,-./\t";

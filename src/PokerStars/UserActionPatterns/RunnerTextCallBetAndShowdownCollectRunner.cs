@@ -80,12 +80,12 @@ namespace PokerStars.UserActionPatterns
 		}
 	}
 	
-	internal class CallRunner88 : System.Text.RegularExpressions.RegexRunner
+	internal class CallRunner : System.Text.RegularExpressions.RegexRunner
 	{
 		
 		protected override void Go()
 		{
-			CallRunner88 ge = this;
+			CallRunner ge = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -148,12 +148,12 @@ namespace PokerStars.UserActionPatterns
 		}
 	}
 	
-	internal class CallFactory88 : System.Text.RegularExpressions.RegexRunnerFactory
+	internal class CallFactory : System.Text.RegularExpressions.RegexRunnerFactory
 	{
 		
 		protected override System.Text.RegularExpressions.RegexRunner CreateInstance()
 		{
-			return new CallRunner88();
+			return new CallRunner();
 		}
 	}
 	
@@ -164,18 +164,18 @@ namespace PokerStars.UserActionPatterns
 		{
 			pattern = "(.*)\\:\\scalls\\s[\\u20AC\\$]?([,.\\d]+)(\\sand\\sis\\sall\\-in)?";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new CallFactory88();
+			factory = new CallFactory();
 			capsize = 4;
 			InitializeReferences();
 		}
 	}
 	
-	internal class BetRunner89 : System.Text.RegularExpressions.RegexRunner
+	internal class BetRunner : System.Text.RegularExpressions.RegexRunner
 	{
 		
 		protected override void Go()
 		{
-			BetRunner89 ge = this;
+			BetRunner ge = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -238,12 +238,12 @@ namespace PokerStars.UserActionPatterns
 		}
 	}
 	
-	internal class BetFactory89 : System.Text.RegularExpressions.RegexRunnerFactory
+	internal class BetFactory : System.Text.RegularExpressions.RegexRunnerFactory
 	{
 		
 		protected override System.Text.RegularExpressions.RegexRunner CreateInstance()
 		{
-			return new BetRunner89();
+			return new BetRunner();
 		}
 	}
 	
@@ -254,18 +254,18 @@ namespace PokerStars.UserActionPatterns
 		{
 			pattern = "(.*)\\:\\sbets\\s[\\u20AC\\$]?([,.\\d]+)(\\sand\\sis\\sall\\-in)?";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new BetFactory89();
+			factory = new BetFactory();
 			capsize = 4;
 			InitializeReferences();
 		}
 	}
 	
-	internal class ShowdownCollectRunner90 : System.Text.RegularExpressions.RegexRunner
+	internal class ShowdownCollectRunner : System.Text.RegularExpressions.RegexRunner
 	{
 		
 		protected override void Go()
 		{
-			ShowdownCollectRunner90 gc = this;
+			ShowdownCollectRunner gc = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -335,12 +335,12 @@ namespace PokerStars.UserActionPatterns
 		}
 	}
 	
-	internal class ShowdownCollectFactory90 : System.Text.RegularExpressions.RegexRunnerFactory
+	internal class ShowdownCollectFactory : System.Text.RegularExpressions.RegexRunnerFactory
 	{
 		
 		protected override System.Text.RegularExpressions.RegexRunner CreateInstance()
 		{
-			return new ShowdownCollectRunner90();
+			return new ShowdownCollectRunner();
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace PokerStars.UserActionPatterns
 		{
 			pattern = "(.*)\\scollected\\s[\\u20AC\\$]?([,.\\d]+)\\sfrom(\\smain)?\\spot";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new ShowdownCollectFactory90();
+			factory = new ShowdownCollectFactory();
 			capsize = 4;
 			InitializeReferences();
 		}

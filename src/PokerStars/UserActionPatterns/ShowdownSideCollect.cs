@@ -11,7 +11,7 @@ namespace PokerStars.UserActionPatterns
 		{
 			pattern = "(.*)\\scollected\\s[\\u20AC\\$]?([,.\\d]+)\\sfrom\\sside\\spot";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new ShowdownSideCollectFactory91();
+			factory = new ShowdownSideCollectFactory();
 			capsize = 3;
 			InitializeReferences();
 		}

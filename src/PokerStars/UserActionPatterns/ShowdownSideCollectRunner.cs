@@ -5,12 +5,12 @@ using System.Text.RegularExpressions;
 
 namespace PokerStars.UserActionPatterns
 {
-	internal class ShowdownSideCollectFactory91 : RegexRunnerFactory
+	internal class ShowdownSideCollectFactory : RegexRunnerFactory
 	{
-		protected override RegexRunner CreateInstance(){ return new ShowdownSideCollectRunner91();}
+		protected override RegexRunner CreateInstance(){ return new ShowdownSideCollectRunner();}
 	}
 
-	internal class ShowdownSideCollectRunner91 : RegexRunner {
+	internal class ShowdownSideCollectRunner : RegexRunner {
 		private const string SpaceClass = "\0\0\u0001d";
 		private const string CurrencyClass = "\0\u0004\0$%\u20AC\u20AD";
 		private const string AmountClass = "\0\u0004\u0001,-./\t";

@@ -3,8 +3,8 @@ namespace VelvaTix.OtherPatterns {
 	using System.Globalization;
 	using System.Text.RegularExpressions;
 
-	internal class HandInfoFactory161 : RegexRunnerFactory {
-		protected override RegexRunner CreateInstance() { return new HandInfoRunner161(); }
+	internal class HandInfoFactory : RegexRunnerFactory {
+		protected override RegexRunner CreateInstance() { return new HandInfoRunner(); }
 	}
 
 	public class HandInfo : Regex {
@@ -12,15 +12,15 @@ namespace VelvaTix.OtherPatterns {
 		public HandInfo() {
 			pattern = "((?:Tiger\\sGaming|BetOnline\\sPoker|Action\\sPoker|Full\\sFlush\\sPoker|SportsBetting\\.ag\\sPoker|5Dimes\\sOpen\\sWaters|Poker\\sHost|PayNoRake|Bettor\\sPoker\\sRoom))\\sGame\\s\\#(\\d+)\\:\\s(Hold\\'em|Omaha)(?:(?:\\s(.)(?:ixed|ot|o))?\\sLimit)?\\s\\((\\u20AC|\\$)([,.\\d]+)\\/([,.\\d]+)\\)\\s\\-\\s(.*)";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new HandInfoFactory161();
+			factory = new HandInfoFactory();
 			capsize = 9;
 			
 			InitializeReferences();
 		}
 	}
 
-	// the room names, words and separators are HandStartMarkerRunner162's
-	internal class HandInfoRunner161 : RegexRunner {
+	// the room names, words and separators are HandStartMarkerRunner's
+	internal class HandInfoRunner : RegexRunner {
 
 		// the letters after the one captured in "(?:\s(.)(?:ixed|ot|o))?", in the order they are tried
 		private static readonly String[] LimitEndings = { "ixed", "ot", "o" };
@@ -31,8 +31,8 @@ namespace VelvaTix.OtherPatterns {
 
 		// returns the position after one white space character and the literal, or -1
 		private static int SpaceThen(String text, int pos, int end, String literal) {
-			if (pos < 0 || pos >= end || !HandStartMarkerRunner162.IsSpace(text[pos])) return -1;
-			return HandStartMarkerRunner162.MatchLiteral(text, pos + 1, end, literal);
+			if (pos < 0 || pos >= end || !HandStartMarkerRunner.IsSpace(text[pos])) return -1;
+			return HandStartMarkerRunner.MatchLiteral(text, pos + 1, end, literal);
 		}
 
 		protected override void Go() {
@@ -41,18 +41,18 @@ namespace VelvaTix.OtherPatterns {
 			int end = runtextend;
 			int pos = -1;
 
-			foreach (String[] words in HandStartMarkerRunner162.RoomNames) {
-				pos = HandStartMarkerRunner162.MatchWords(text, start, end, words);
+			foreach (String[] words in HandStartMarkerRunner.RoomNames) {
+				pos = HandStartMarkerRunner.MatchWords(text, start, end, words);
 				if (pos >= 0) break;
 			}
 			int roomEnd = pos;
 			pos = SpaceThen(text, SpaceThen(text, pos, end, "game"), end, "#");
 			int numberStart = pos;
-			while (pos >= 0 && pos < end && HandStartMarkerRunner162.IsDigit(text[pos])) pos++;
+			while (pos >= 0 && pos < end && HandStartMarkerRunner.IsDigit(text[pos])) pos++;
 			int numberEnd = pos;
-			int gameStart = SpaceThen(text, HandStartMarkerRunner162.MatchLiteral(text, pos, end, ":"), end, "");
-			int gameEnd = HandStartMarkerRunner162.MatchLiteral(text, gameStart, end, "hold'em");
-			if (gameEnd < 0) gameEnd = HandStartMarkerRunner162.MatchLiteral(text, gameStart, end, "omaha");
+			int gameStart = SpaceThen(text, HandStartMarkerRunner.MatchLiteral(text, pos, end, ":"), end, "");
+			int gameEnd = HandStartMarkerRunner.MatchLiteral(text, gameStart, end, "hold'em");
+			if (gameEnd < 0) gameEnd = HandStartMarkerRunner.MatchLiteral(text, gameStart, end, "omaha");
 			if (numberEnd == numberStart || gameEnd < 0) {
 				runtextpos = start;
 				return;
@@ -64,7 +64,7 @@ namespace VelvaTix.OtherPatterns {
 				if (option < LimitEndings.Length) {
 					pos = SpaceThen(text, gameEnd, end, "");
 					if (pos < 0 || pos >= end || text[pos] == '\n') continue;
-					pos = SpaceThen(text, HandStartMarkerRunner162.MatchLiteral(text, pos + 1, end, LimitEndings[option]), end, "limit");
+					pos = SpaceThen(text, HandStartMarkerRunner.MatchLiteral(text, pos + 1, end, LimitEndings[option]), end, "limit");
 				} else {
 					letter = -1;
 					pos = option == LimitEndings.Length ? SpaceThen(text, gameEnd, end, "limit") : gameEnd;
@@ -77,11 +77,11 @@ namespace VelvaTix.OtherPatterns {
 				int smallStart = ++pos;
 				while (pos < end && IsAmount(text[pos])) pos++;
 				int smallEnd = pos;
-				pos = HandStartMarkerRunner162.MatchLiteral(text, pos, end, "/");
+				pos = HandStartMarkerRunner.MatchLiteral(text, pos, end, "/");
 				int bigStart = pos;
 				while (pos >= 0 && pos < end && IsAmount(text[pos])) pos++;
 				int bigEnd = pos;
-				pos = SpaceThen(text, SpaceThen(text, HandStartMarkerRunner162.MatchLiteral(text, pos, end, ")"), end, "-"), end, "");
+				pos = SpaceThen(text, SpaceThen(text, HandStartMarkerRunner.MatchLiteral(text, pos, end, ")"), end, "-"), end, "");
 				if (smallEnd == smallStart || bigEnd == bigStart || pos < 0) continue;
 
 				int restStart = pos;
@@ -112,7 +112,7 @@ namespace VelvaTix.OtherPatterns {
 		protected override void InitTrackCount() { runtrackcount = 4; }
 	}
 
-	internal class HandStartMarkerRunner162 : RegexRunner {
+	internal class HandStartMarkerRunner : RegexRunner {
 
 		// room names in lower case, one entry per word; the words are separated by white space
 		internal static readonly String[][] RoomNames = {
@@ -225,8 +225,8 @@ namespace VelvaTix.OtherPatterns {
 		protected override void InitTrackCount() { runtrackcount = 22; }
 	}
 
-	internal class HandStartMarkerFactory162 : RegexRunnerFactory {
-		protected override RegexRunner CreateInstance() { return new HandStartMarkerRunner162(); }
+	internal class HandStartMarkerFactory : RegexRunnerFactory {
+		protected override RegexRunner CreateInstance() { return new HandStartMarkerRunner(); }
 	}
 
 	public class HandStartMarker : Regex {
@@ -234,7 +234,7 @@ namespace VelvaTix.OtherPatterns {
 		public HandStartMarker() {
 			pattern = "(?:Tiger\\sGaming|BetOnline\\sPoker|Action\\sPoker|Full\\sFlush\\sPoker|SportsBetting\\.ag\\sPoker|5Dimes\\sOpen\\sWaters|Poker\\sHost|PayNoRake|Bettor\\sPoker\\sRoom)\\sGame\\s\\#(\\d+)\\:";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new HandStartMarkerFactory162();
+			factory = new HandStartMarkerFactory();
 			capsize = 2;
 			
 			InitializeReferences();

@@ -12,7 +12,7 @@ namespace VelvaTix.OtherPatterns
         {
             pattern = "Seat\\s(\\d+)\\:\\s(.*)\\s\\((?:\\u20AC|\\$)?([,.\\d]+)\\sin\\schips\\)";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new SeatInfoFactory159();
+            factory = new SeatInfoFactory();
             capsize = 4;
             InitializeReferences();
         }

@@ -6,11 +6,11 @@ namespace VelvaTix.OtherPatterns
     /// Creates matchers for the regular expression pattern
     /// <c> Seat\s(\d+)\:\s(.*)\s\((?:\u20AC|\$)?([,.\d]+)\sin\schips\) </c>.
     /// </summary>
-    internal class SeatInfoFactory159 : RegexRunnerFactory
+    internal class SeatInfoFactory : RegexRunnerFactory
     {
         protected override RegexRunner CreateInstance()
         {
-            return new SeatInfoRunner159();
+            return new SeatInfoRunner();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace VelvaTix.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> Seat\s(\d+)\:\s(.*)\s\((?:\u20AC|\$)?([,.\d]+)\sin\schips\) </c>.
     /// </summary>
-    internal class SeatInfoRunner159 : RegexRunner
+    internal class SeatInfoRunner : RegexRunner
     {
         private const string SpaceClass = "\0\0\u0001d";
         private const string DigitClass = "\0\0\u0001\t";

@@ -12,7 +12,7 @@ namespace VelvaTix.OtherPatterns
         {
             pattern = "Table\\s\\'(.*?)\\'\\s(\\d+)\\-[mM]ax\\,\\sSeat\\s\\#(\\d+)\\sis\\sthe\\sbutton";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new TableInfoFactory160();
+            factory = new TableInfoFactory();
             capsize = 4;
             InitializeReferences();
         }

@@ -6,11 +6,11 @@ namespace VelvaTix.OtherPatterns
     /// Creates matchers for the regular expression pattern
     /// <c> Table\s\'(.*?)\'\s(\d+)\-[mM]ax\,\sSeat\s\#(\d+)\sis\sthe\sbutton </c>.
     /// </summary>
-    internal class TableInfoFactory160 : RegexRunnerFactory
+    internal class TableInfoFactory : RegexRunnerFactory
     {
         protected override RegexRunner CreateInstance()
         {
-            return new TableInfoRunner160();
+            return new TableInfoRunner();
         }
     }
 }

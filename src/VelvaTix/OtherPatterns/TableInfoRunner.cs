@@ -9,7 +9,7 @@ namespace VelvaTix.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> Table\s\'(.*?)\'\s(\d+)\-[mM]ax\,\sSeat\s\#(\d+)\sis\sthe\sbutton </c>.
     /// </summary>
-    internal class TableInfoRunner160 : RegexRunner
+    internal class TableInfoRunner : RegexRunner
     {
         private const string SpaceClass = "\0\0\u0001d";
         private const string DigitClass = "\0\0\u0001\t";

@@ -3,8 +3,8 @@ using System.Text.RegularExpressions;
 
 namespace VelvaTix.UserActionPatterns
 {  
-internal class BetFactory136 : RegexRunnerFactory {
-protected override RegexRunner CreateInstance() {return new BetRunner136();}
+internal class BetFactory : RegexRunnerFactory {
+protected override RegexRunner CreateInstance() {return new BetRunner();}
 }
     /// <summary>
     /// Represents a bet that a player posts*
@@ -13,7 +13,7 @@ protected override RegexRunner CreateInstance() {return new BetRunner136();}
         public Bet ()            {
             pattern = @"(.*)\:\sbets\s\u20AC?([,.\d]+)(\sand\sis\sall\sin)?";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new BetFactory136 ();
+            factory = new BetFactory ();
             capsize = 4;
             InitializeReferences ();}
     }
@@ -55,7 +55,7 @@ protected override RegexRunner CreateInstance() {return new BetRunner136();}
         /// </summary>
         protected static bool MatchWords(string text, ref int pos, int end, params string[] words) {
             foreach (string word in words) {
-                if (!PostBigBlindRunner140.MatchSpaceAndWord(text, ref pos, end, word))
+                if (!PostBigBlindRunner.MatchSpaceAndWord(text, ref pos, end, word))
                     return false;
             }
             return true;
@@ -88,7 +88,7 @@ protected override RegexRunner CreateInstance() {return new BetRunner136();}
         }
     }
 
-    internal class BetRunner136 : PlayerLineRunner {
+    internal class BetRunner : PlayerLineRunner {
         protected override int MatchAfterName(string text, int pos, int end) {
             if (pos >= end || char.ToLower(text[pos++], CultureInfo.CurrentCulture) != ':' || !MatchWords(text, ref pos, end, "bets", ""))
                 return -1;

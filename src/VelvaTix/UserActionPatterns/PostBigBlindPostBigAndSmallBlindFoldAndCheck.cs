@@ -21,7 +21,7 @@ namespace VelvaTix.UserActionPatterns
             this.pattern = "(.*)\\:(?:\\sposts\\sbig\\sblind|\\spost\\snow|\\spost\\sdead)\\s\\u20AC?" +
             "([,.\\d]+)";
             this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            this.factory = new PostBigBlindFactory140();
+            this.factory = new PostBigBlindFactory();
             this.capsize = 3;
             InitializeReferences();
         }
@@ -31,14 +31,14 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a runner factory customized for a
     /// specific regular expression.
     /// </summary>
-    internal class PostBigBlindFactory140 : RegexRunnerFactory {
+    internal class PostBigBlindFactory : RegexRunnerFactory {
         
         /// <summary>
         /// Returns an instance of a runner customized for a
         /// specific regular expression.
         /// </summary>
         protected override RegexRunner CreateInstance() {
-            return new PostBigBlindRunner140();
+            return new PostBigBlindRunner();
         }
     }
     
@@ -46,7 +46,7 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a regular expression runner customized for a
     /// specific regular expression.
     /// </summary>
-    internal class PostBigBlindRunner140 : RegexRunner {
+    internal class PostBigBlindRunner : RegexRunner {
         
         private const string SpaceClass = "\0\0\u0001d";
         private const string DigitClass = "\0\u0004\u0001,-./\t";
@@ -336,7 +336,7 @@ namespace VelvaTix.UserActionPatterns
         public PostBigAndSmallBlind() {
             this.pattern = "(.*)\\:\\sposts\\ssmall\\sblind\\s\\+\\sbig\\sblind\\s\\u20AC?([,.\\d]+)";
             this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            this.factory = new PostBigAndSmallBlindFactory141();
+            this.factory = new PostBigAndSmallBlindFactory();
             this.capsize = 3;
             InitializeReferences();
         }
@@ -346,14 +346,14 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a runner factory customized for a
     /// specific regular expression.
     /// </summary>
-    internal class PostBigAndSmallBlindFactory141 : RegexRunnerFactory {
+    internal class PostBigAndSmallBlindFactory : RegexRunnerFactory {
         
         /// <summary>
         /// Returns an instance of a runner customized for a
         /// specific regular expression.
         /// </summary>
         protected override RegexRunner CreateInstance() {
-            return new PostBigAndSmallBlindRunner141();
+            return new PostBigAndSmallBlindRunner();
         }
     }
     
@@ -361,7 +361,7 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a regular expression runner customized for a
     /// specific regular expression.
     /// </summary>
-    internal class PostBigAndSmallBlindRunner141 : RegexRunner {
+    internal class PostBigAndSmallBlindRunner : RegexRunner {
         
         private const string SpaceClass = "\0\0\u0001d";
         private const string DigitClass = "\0\u0004\u0001,-./\t";
@@ -610,7 +610,7 @@ namespace VelvaTix.UserActionPatterns
         public Fold() {
             this.pattern = "(.*)\\:\\sfolds$";
             this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            this.factory = new FoldFactory142();
+            this.factory = new FoldFactory();
             this.capsize = 2;
             InitializeReferences();
         }
@@ -620,14 +620,14 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a runner factory customized for a
     /// specific regular expression.
     /// </summary>
-    internal class FoldFactory142 : RegexRunnerFactory {
+    internal class FoldFactory : RegexRunnerFactory {
         
         /// <summary>
         /// Returns an instance of a runner customized for a
         /// specific regular expression.
         /// </summary>
         protected override RegexRunner CreateInstance() {
-            return new FoldRunner142();
+            return new FoldRunner();
         }
     }
     
@@ -635,7 +635,7 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a regular expression runner customized for a
     /// specific regular expression.
     /// </summary>
-    internal class FoldRunner142 : RegexRunner {
+    internal class FoldRunner : RegexRunner {
         
         private const string SpaceClass = "\0\0\u0001d";
         private const string NonNewlineClass = "\0\u0003\0\0\n\u000B";
@@ -804,7 +804,7 @@ namespace VelvaTix.UserActionPatterns
         public Check() {
             this.pattern = "(.*)\\:\\schecks$";
             this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            this.factory = new CheckFactory143();
+            this.factory = new CheckFactory();
             this.capsize = 2;
             InitializeReferences();
         }
@@ -814,14 +814,14 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a runner factory customized for a
     /// specific regular expression.
     /// </summary>
-    internal class CheckFactory143 : RegexRunnerFactory {
+    internal class CheckFactory : RegexRunnerFactory {
         
         /// <summary>
         /// Returns an instance of a runner customized for a
         /// specific regular expression.
         /// </summary>
         protected override RegexRunner CreateInstance() {
-            return new CheckRunner143();
+            return new CheckRunner();
         }
     }
     
@@ -829,7 +829,7 @@ namespace VelvaTix.UserActionPatterns
     /// Implements a regular expression runner customized for a
     /// specific regular expression.
     /// </summary>
-    internal class CheckRunner143 : RegexRunner {
+    internal class CheckRunner : RegexRunner {
         
         private const string SpaceClass = "\0\0\u0001d";
         private const string NonNewlineClass = "\0\u0003\0\0\n\u000B";

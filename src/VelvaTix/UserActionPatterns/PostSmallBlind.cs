@@ -3,9 +3,9 @@ using System.Text.RegularExpressions;
 
 namespace VelvaTix.UserActionPatterns
 {
-    internal class PostSmallBlindFactory139 : RegexRunnerFactory
+    internal class PostSmallBlindFactory : RegexRunnerFactory
     {
-        protected override RegexRunner CreateInstance() { return new PostSmallBlindRunner139(); }
+        protected override RegexRunner CreateInstance() { return new PostSmallBlindRunner(); }
     }
     /// <summary>
     /// Represents a player that posted the small blind*
@@ -16,13 +16,13 @@ namespace VelvaTix.UserActionPatterns
         {
             pattern = @"(.*)\:\sposts\ssmall\sblind\s\u20AC?([,.\d]+)";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new PostSmallBlindFactory139();
+            factory = new PostSmallBlindFactory();
             capsize = 3;
             InitializeReferences();
         }
     }
 
-    internal class PostSmallBlindRunner139 : PlayerLineRunner
+    internal class PostSmallBlindRunner : PlayerLineRunner
     {
         protected override int MatchAfterName(string text, int pos, int end)
         {

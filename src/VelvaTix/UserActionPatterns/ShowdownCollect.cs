@@ -2,19 +2,19 @@ using System.Text.RegularExpressions;
 
 namespace VelvaTix.UserActionPatterns
 {
-internal class ShowdownCollectFactory137 : RegexRunnerFactory {
-protected override RegexRunner CreateInstance() {return new ShowdownCollectRunner137();}
+internal class ShowdownCollectFactory : RegexRunnerFactory {
+protected override RegexRunner CreateInstance() {return new ShowdownCollectRunner();}
 }
     public class ShowdownCollect : Regex {
         public ShowdownCollect ()            {
             pattern = @"(.*)\scollected\s\u20AC?([,.\d]+)\sfrom(\smain)?\spot";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new ShowdownCollectFactory137 ();
+            factory = new ShowdownCollectFactory ();
             capsize = 4;
             InitializeReferences ();}
     }
 
-    internal class ShowdownCollectRunner137 : PlayerLineRunner {
+    internal class ShowdownCollectRunner : PlayerLineRunner {
         protected override int MatchAfterName(string text, int pos, int end) {
             if (!MatchWords(text, ref pos, end, "collected", ""))
                 return -1;

@@ -2,9 +2,9 @@ using System.Text.RegularExpressions;
 
 namespace VelvaTix.UserActionPatterns
 {
-    internal class ShowdownSideCollectFactory138 : RegexRunnerFactory
+    internal class ShowdownSideCollectFactory : RegexRunnerFactory
     {
-        protected override RegexRunner CreateInstance() { return new ShowdownSideCollectRunner138(); }
+        protected override RegexRunner CreateInstance() { return new ShowdownSideCollectRunner(); }
     }
     public class ShowdownSideCollect : Regex
     {
@@ -12,13 +12,13 @@ namespace VelvaTix.UserActionPatterns
         {
             pattern = @"(.*)\scollected\s\u20AC?([,.\d]+)\sfrom\sside\spot";
             roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            factory = new ShowdownSideCollectFactory138();
+            factory = new ShowdownSideCollectFactory();
             capsize = 3;
             InitializeReferences();
         }
     }
 
-    internal class ShowdownSideCollectRunner138 : PlayerLineRunner
+    internal class ShowdownSideCollectRunner : PlayerLineRunner
     {
         protected override int MatchAfterName(string text, int pos, int end)
         {
