@@ -32,7 +32,7 @@ namespace NorneVel.OtherPatterns
     /// What the runners of NorneVel's header lines share: the text read lower case, as the
     /// patterns ignore case, and the groups, which are all set once a line matches.
     /// </summary>
-    internal abstract class PatternMatcherRunner : RegexRunner
+    internal abstract class HeaderLineRunner : RegexRunner
     {
         protected const string SpaceClass = "\0\0\u0001d";
         protected const string DigitClass = "\0\0\u0001\t";
@@ -150,7 +150,7 @@ namespace NorneVel.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> ((?:GG[nN]etwork))\s+Hand\s+\#(\d+)\:\s+Tournament\s+\#(\d+)\,\s+(.*)\s+(Holdem\s+|Omaha\s+)(?:No|Pot|Fixed)?Limit\s+\-\s+Level(\d+)\s+\(([,.\s\d]+)\/([,.\s\d]+)\)\s+\-\s+([\d\\\/\-.]+)\s+([\d\:]+) </c>.
     /// </summary>
-    internal class TourneyHandInfoRunner : PatternMatcherRunner
+    internal class TourneyHandInfoRunner : HeaderLineRunner
     {
         private const string BlindClass = "\0\u0004\u0002,-./d\t";
         private const string DateClass = "\0\u0004\u0001-0\\]\t";
@@ -236,7 +236,7 @@ namespace NorneVel.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> Table\s\'(.*?)\'\s(\d+)\-[mM]ax\sSeat\s\#(\d+)\sis\sthe\sbutton </c>.
     /// </summary>
-    internal class TableInfoRunner : PatternMatcherRunner
+    internal class TableInfoRunner : HeaderLineRunner
     {
         protected override void Go()
         {
@@ -287,7 +287,7 @@ namespace NorneVel.OtherPatterns
     /// Matcher for the regular expression pattern
     /// <c> Seat\s(\d+)\:\s(.*)\s\((?:\u20AC|\$)?([,.\d\s]+)\sin\schips\) </c>.
     /// </summary>
-    internal class SeatInfoRunner : PatternMatcherRunner
+    internal class SeatInfoRunner : HeaderLineRunner
     {
         private const string AmountClass = "\0\u0004\u0002,-./\td";
 
