@@ -10,7 +10,7 @@ namespace BraraLia.UserActionPatterns {
 	public class SummaryLose : Regex {
 	  public SummaryLose() {
 	    this.pattern = "Seat\\s(\\d+)\\:\\s(.*?)(\\s\\(.*\\))?\\sshowed\\s\\[(.*)\\]\\sand\\slost\\swith\\s(.*)";
-	    this.roptions = (RegexOptions.IgnoreCase | RegexOptions.Compiled);
+	    this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
 	    this.factory = new SummaryLoseFactory();
 	    this.capsize = 6;
 	    this.InitializeReferences();
@@ -25,357 +25,353 @@ namespace BraraLia.UserActionPatterns {
 
 	internal class SummaryLoseRunner : RegexRunner {
 	  protected override void Go() {
-	    SummaryLoseRunner jb = this;
-	    int a;
-	    string b = this.runtext;
-	    int c;
-	    int[] d;
-	    int e;
-	    int[] f;
-	    int g, h, i, j;
-	    int k = this.runtextstart;
-	    i = this.runtextbeg;
-	    j = this.runtextend;
-	    a = this.runtextpos;
-	    d = this.runtrack;
-	    c = this.runtrackpos;
-	    f = this.runstack;
-	    e = this.runstackpos;
-	    d[--c] = a;
-	    d[--c] = 0;
-	    f[--e] = a;
-	    d[--c] = 1;
-	    if (4 > j - a || Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 's'
-		|| Char.ToLower(b[a + 1], System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture)
-		!= 'a' || Char.ToLower(b[a + 3], System.Globalization.CultureInfo.CurrentCulture) != 't') {
-	      goto L13;
+	    int pos;
+	    string text = this.runtext;
+	    int trackpos;
+	    int[] track;
+	    int stackpos;
+	    int[] stack;
+	    int count, available, end;
+	    end = this.runtextend;
+	    pos = this.runtextpos;
+	    track = this.runtrack;
+	    trackpos = this.runtrackpos;
+	    stack = this.runstack;
+	    stackpos = this.runstackpos;
+	    track[--trackpos] = pos;
+	    track[--trackpos] = 0;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    if (4 > end - pos || Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 's'
+		|| Char.ToLower(text[pos + 1], System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture)
+		!= 'a' || Char.ToLower(text[pos + 3], System.Globalization.CultureInfo.CurrentCulture) != 't') {
+	      goto Backtrack;
 	    }
-	    a += 4;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture),
+	    pos += 4;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture),
 		"\0\0\u0001d")) {
-	      goto L13;
+	      goto Backtrack;
 	    }
-	    f[--e] = a;
-	    d[--c] = 1;
-	    if (1 > j - a) {
-	      goto L13;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    if (1 > end - pos) {
+	      goto Backtrack;
 	    }
-	    a++;
-	    g = 1;
+	    pos++;
+	    count = 1;
 	    do {
-	      if (!CharInClass(Char.ToLower(b[a - g--], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001\t")) {
-		goto L13;
+	      if (!CharInClass(Char.ToLower(text[pos - count--], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001\t")) {
+		goto Backtrack;
 	      }
 	    }
-	    while (g > 0);
-	    g = (h = j - a) + 1;
-	    while (--g > 0) {
-	      if (!CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001\t")) {
-		a--;
+	    while (count > 0);
+	    count = (available = end - pos) + 1;
+	    while (--count > 0) {
+	      if (!CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001\t")) {
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 2;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 2;
 	    }
-	    L1:
+	    SeatEnd:
 	    ;
-	    g = f[e++];
-	    jb.Capture(1, g, a);
-	    d[--c] = g;
-	    d[--c] = 3;
-	    if (a >= j || Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != ':' || a >= j ||
-		!CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d")) {
-	      goto L13;
+	    count = stack[stackpos++];
+	    Capture(1, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 3;
+	    if (pos >= end || Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != ':' || pos >= end ||
+		!CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d")) {
+	      goto Backtrack;
 	    }
-	    f[--e] = a;
-	    d[--c] = 1;
-	    if ((g = j - a) > 0) {
-	      d[--c] = g - 1;
-	      d[--c] = a;
-	      d[--c] = 4;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    if ((count = end - pos) > 0) {
+	      track[--trackpos] = count - 1;
+	      track[--trackpos] = pos;
+	      track[--trackpos] = 4;
 	    }
-	    L2:
+	    NameEnd:
 	    ;
-	    g = f[e++];
-	    jb.Capture(2, g, a);
-	    d[--c] = g;
-	    d[--c] = 3;
-	    f[--e] = -1;
-	    f[--e] = 0;
-	    d[--c] = 5;
-	    goto L6;
-	    L3:
+	    count = stack[stackpos++];
+	    Capture(2, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 3;
+	    stack[--stackpos] = -1;
+	    stack[--stackpos] = 0;
+	    track[--trackpos] = 5;
+	    goto PositionLoop;
+	    Position:
 	    ;
-	    f[--e] = a;
-	    d[--c] = 1;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || a >= j ||
-		Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != '(') {
-	      goto L13;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || pos >= end ||
+		Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != '(') {
+	      goto Backtrack;
 	    }
-	    g = (h = j - a) + 1;
-	    while (--g > 0) {
-	      if (Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
-		a--;
+	    count = (available = end - pos) + 1;
+	    while (--count > 0) {
+	      if (Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 6;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 6;
 	    }
-	    L5:
+	    PositionEnd:
 	    ;
-	    if (a >= j || Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != ')') {
-	      goto L13;
+	    if (pos >= end || Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != ')') {
+	      goto Backtrack;
 	    }
-	    g = f[e++];
-	    jb.Capture(3, g, a);
-	    d[--c] = g;
-	    d[--c] = 3;
-	    L6:
+	    count = stack[stackpos++];
+	    Capture(3, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 3;
+	    PositionLoop:
 	    ;
-	    g = f[e++];
-	    int cx = f[e++];
-	    h = cx;
-	    d[--c] = h;
-	    if (cx != a || g < 0) {
-	      if (g < 1) {
-		f[--e] = a;
-		f[--e] = g + 1;
-		d[--c] = 7;
-		if (c > 84 && e > 63) {
-		  goto L3;
+	    count = stack[stackpos++];
+	    available = stack[stackpos++];
+	    track[--trackpos] = available;
+	    if (available != pos || count < 0) {
+	      if (count < 1) {
+		stack[--stackpos] = pos;
+		stack[--stackpos] = count + 1;
+		track[--trackpos] = 7;
+		if (trackpos > 84 && stackpos > 63) {
+		  goto Position;
 		}
-		d[--c] = 8;
-		goto L13;
+		track[--trackpos] = 8;
+		goto Backtrack;
 	      }
 	    }
 
-	    d[--c] = g;
-	    d[--c] = 9;
-	    L7:
+	    track[--trackpos] = count;
+	    track[--trackpos] = 9;
+	    Showed:
 	    ;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
-		6 > j - a || Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 's' || Char.ToLower(b[a + 1],
-		System.Globalization.CultureInfo.CurrentCulture) != 'h' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) != 'o'
-		|| Char.ToLower(b[a + 3], System.Globalization.CultureInfo.CurrentCulture) != 'w' || Char.ToLower(b[a + 4],
-		System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(b[a + 5], System.Globalization.CultureInfo.CurrentCulture) !=
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
+		6 > end - pos || Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 's' || Char.ToLower(text[pos + 1],
+		System.Globalization.CultureInfo.CurrentCulture) != 'h' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) != 'o'
+		|| Char.ToLower(text[pos + 3], System.Globalization.CultureInfo.CurrentCulture) != 'w' || Char.ToLower(text[pos + 4],
+		System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(text[pos + 5], System.Globalization.CultureInfo.CurrentCulture) !=
 		'd') {
-	      goto L13;
+	      goto Backtrack;
 	    }
-	    a += 6;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
-		a >= j || Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != '[') {
-	      goto L13;
+	    pos += 6;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
+		pos >= end || Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != '[') {
+	      goto Backtrack;
 	    }
-	    f[--e] = a;
-	    d[--c] = 1;
-	    g = (h = j - a) + 1;
-	    while (--g > 0) {
-	      if (Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
-		a--;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    count = (available = end - pos) + 1;
+	    while (--count > 0) {
+	      if (Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 10;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 10;
 	    }
-	    L9:
+	    CardsEnd:
 	    ;
-	    g = f[e++];
-	    jb.Capture(4, g, a);
-	    d[--c] = g;
-	    d[--c] = 3;
-	    if (a >= j || Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != ']' || a >= j || !CharInClass(
-		Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || 3 > j - a || Char.ToLower(b[a],
-		System.Globalization.CultureInfo.CurrentCulture) != 'a' || Char.ToLower(b[a + 1], System.Globalization.CultureInfo.CurrentCulture) !=
-		'n' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) != 'd') {
-	      goto L13;
+	    count = stack[stackpos++];
+	    Capture(4, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 3;
+	    if (pos >= end || Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != ']' || pos >= end || !CharInClass(
+		Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || 3 > end - pos || Char.ToLower(text[pos],
+		System.Globalization.CultureInfo.CurrentCulture) != 'a' || Char.ToLower(text[pos + 1], System.Globalization.CultureInfo.CurrentCulture) !=
+		'n' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) != 'd') {
+	      goto Backtrack;
 	    }
-	    a += 3;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
-		4 > j - a || Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 'l' || Char.ToLower(b[a + 1],
-		System.Globalization.CultureInfo.CurrentCulture) != 'o' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) !=
-		's' || Char.ToLower(b[a + 3], System.Globalization.CultureInfo.CurrentCulture) != 't') {
-	      goto L13;
+	    pos += 3;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
+		4 > end - pos || Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 'l' || Char.ToLower(text[pos + 1],
+		System.Globalization.CultureInfo.CurrentCulture) != 'o' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) !=
+		's' || Char.ToLower(text[pos + 3], System.Globalization.CultureInfo.CurrentCulture) != 't') {
+	      goto Backtrack;
 	    }
-	    a += 4;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
-		4 > j - a || Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 'w' || Char.ToLower(b[a + 1],
-		System.Globalization.CultureInfo.CurrentCulture) != 'i' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) !=
-		't' || Char.ToLower(b[a + 3], System.Globalization.CultureInfo.CurrentCulture) != 'h') {
-	      goto L13;
+	    pos += 4;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
+		4 > end - pos || Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 'w' || Char.ToLower(text[pos + 1],
+		System.Globalization.CultureInfo.CurrentCulture) != 'i' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) !=
+		't' || Char.ToLower(text[pos + 3], System.Globalization.CultureInfo.CurrentCulture) != 'h') {
+	      goto Backtrack;
 	    }
-	    a += 4;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d")) {
-	      goto L13;
+	    pos += 4;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d")) {
+	      goto Backtrack;
 	    }
-	    f[--e] = a;
-	    d[--c] = 1;
-	    g = (h = j - a) + 1;
-	    while (--g > 0) {
-	      if (Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
-		a--;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    count = (available = end - pos) + 1;
+	    while (--count > 0) {
+	      if (Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 11;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 11;
 	    }
-	    L10:
+	    HandEnd:
 	    ;
-	    g = f[e++];
-	    jb.Capture(5, g, a);
-	    d[--c] = g;
-	    d[--c] = 3;
-	    g = f[e++];
-	    jb.Capture(0, g, a);
-	    d[--c] = g;
-	    d[--c] = 3;
-	    this.runtextpos = a;
+	    count = stack[stackpos++];
+	    Capture(5, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 3;
+	    count = stack[stackpos++];
+	    Capture(0, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 3;
+	    this.runtextpos = pos;
 	    return;
-	    L13:
+	    Backtrack:
 	    ;
 	    for (;;) {
-	      this.runtrackpos = c;
-	      this.runstackpos = e;
-	      jb.EnsureStorage();
-	      c = this.runtrackpos;
-	      e = this.runstackpos;
-	      d = this.runtrack;
-	      f = this.runstack;
-	      switch (d[c++]) {
+	      this.runtrackpos = trackpos;
+	      this.runstackpos = stackpos;
+	      EnsureStorage();
+	      trackpos = this.runtrackpos;
+	      stackpos = this.runstackpos;
+	      track = this.runtrack;
+	      stack = this.runstack;
+	      switch (track[trackpos++]) {
 	      case 1:
-		e++;
+		stackpos++;
 		continue;
 	      case 2:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L1;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto SeatEnd;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 2;
-		goto L1;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 2;
+		goto SeatEnd;
 	      case 3:
-		f[--e] = d[c++];
-		jb.Uncapture();
+		stack[--stackpos] = track[trackpos++];
+		Uncapture();
 		continue;
 	      case 4:
-		a = d[c++];
-		h = d[c++];
-		if (Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
+		pos = track[trackpos++];
+		available = track[trackpos++];
+		if (Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
 		  continue;
 		}
-		if (h <= 0) {
-		  goto L2;
+		if (available <= 0) {
+		  goto NameEnd;
 		}
-		d[--c] = h - 1;
-		d[--c] = a;
-		d[--c] = 4;
-		goto L2;
+		track[--trackpos] = available - 1;
+		track[--trackpos] = pos;
+		track[--trackpos] = 4;
+		goto NameEnd;
 	      case 5:
-		e += 2;
+		stackpos += 2;
 		continue;
 	      case 6:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L5;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto PositionEnd;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 6;
-		goto L5;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 6;
+		goto PositionEnd;
 	      case 7:
-		if ((g = f[e++] - 1) >= 0) {
-		  a = f[e++];
-		  d[--c] = g;
-		  d[--c] = 9;
-		  goto L7;
+		if ((count = stack[stackpos++] - 1) >= 0) {
+		  pos = stack[stackpos++];
+		  track[--trackpos] = count;
+		  track[--trackpos] = 9;
+		  goto Showed;
 		}
-		f[e] = d[c++];
-		f[--e] = g;
+		stack[stackpos] = track[trackpos++];
+		stack[--stackpos] = count;
 		continue;
 	      case 8:
-		goto L3;
+		goto Position;
 	      case 9:
-		g = d[c++];
-		f[--e] = d[c++];
-		f[--e] = g;
+		count = track[trackpos++];
+		stack[--stackpos] = track[trackpos++];
+		stack[--stackpos] = count;
 		continue;
 	      case 10:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L9;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto CardsEnd;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 10;
-		goto L9;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 10;
+		goto CardsEnd;
 	      case 11:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L10;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto HandEnd;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 11;
-		goto L10;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 11;
+		goto HandEnd;
 	      case 0:
 	      default:
-		a = d[c++];
-		this.runtextpos = a;
+		pos = track[trackpos++];
+		this.runtextpos = pos;
 		return;
 	      }
 	    }
 	  }
 
 	  protected override bool FindFirstChar() {
-	    int a;
-	    string b = this.runtext;
-	    int c;
-	    int d = this.runtextend;
-	    for (a = this.runtextpos + 3; a < d;) {
-	      switch (c = Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture)) {
+	    int pos;
+	    string text = this.runtext;
+	    int start;
+	    int end = this.runtextend;
+	    for (pos = this.runtextpos + 3; pos < end;) {
+	      switch (Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture)) {
 	      case 'a':
-		a += 1;
+		pos += 1;
 		continue;
 	      case 'e':
-		a += 2;
+		pos += 2;
 		continue;
 	      case 's':
-		a += 3;
+		pos += 3;
 		continue;
 	      case 't':
-		c = a;
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'a') {
-		  a += 1;
+		start = pos;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'a') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'e') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'e') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 's') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 's') {
+		  pos += 1;
 		  continue;
 		}
-		this.runtextpos = c;
+		this.runtextpos = start;
 		return true;
 	      default:
-		a += 4;
+		pos += 4;
 		continue;
 	      }
 	    }
@@ -394,7 +390,7 @@ namespace BraraLia.UserActionPatterns {
 	public class UncalledBetReturn : Regex {
 	  public UncalledBetReturn() {
 	    this.pattern = "Uncalled\\sbet\\s\\(\\u20AC?([,.\\d]+)\\)\\sreturned\\sto\\s(.*)";
-	    this.roptions = (RegexOptions.IgnoreCase | RegexOptions.Compiled);
+	    this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
 	    this.factory = new UncalledBetReturnFactory();
 	    this.capsize = 3;
 	    this.InitializeReferences();
@@ -409,259 +405,255 @@ namespace BraraLia.UserActionPatterns {
 
 	internal class UncalledBetReturnRunner : RegexRunner {
 	  protected override void Go() {
-	    UncalledBetReturnRunner ea = this;
-	    int a;
-	    string b = this.runtext;
-	    int c;
-	    int[] d;
-	    int e;
-	    int[] f;
-	    int g, h, i, j;
-	    int k = this.runtextstart;
-	    i = this.runtextbeg;
-	    j = this.runtextend;
-	    a = this.runtextpos;
-	    d = this.runtrack;
-	    c = this.runtrackpos;
-	    f = this.runstack;
-	    e = this.runstackpos;
-	    d[--c] = a;
-	    d[--c] = 0;
-	    f[--e] = a;
-	    d[--c] = 1;
-	    if (8 > j - a || Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 'u' || Char.ToLower(b[a + 1],
-		System.Globalization.CultureInfo.CurrentCulture) != 'n' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) !=
-		'c' || Char.ToLower(b[a + 3], System.Globalization.CultureInfo.CurrentCulture) != 'a' || Char.ToLower(b[a + 4],
-		System.Globalization.CultureInfo.CurrentCulture) != 'l' || Char.ToLower(b[a + 5], System.Globalization.CultureInfo.CurrentCulture) !=
-		'l' || Char.ToLower(b[a + 6], System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(b[a + 7],
+	    int pos;
+	    string text = this.runtext;
+	    int trackpos;
+	    int[] track;
+	    int stackpos;
+	    int[] stack;
+	    int count, available, end;
+	    end = this.runtextend;
+	    pos = this.runtextpos;
+	    track = this.runtrack;
+	    trackpos = this.runtrackpos;
+	    stack = this.runstack;
+	    stackpos = this.runstackpos;
+	    track[--trackpos] = pos;
+	    track[--trackpos] = 0;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    if (8 > end - pos || Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 'u' || Char.ToLower(text[pos + 1],
+		System.Globalization.CultureInfo.CurrentCulture) != 'n' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) !=
+		'c' || Char.ToLower(text[pos + 3], System.Globalization.CultureInfo.CurrentCulture) != 'a' || Char.ToLower(text[pos + 4],
+		System.Globalization.CultureInfo.CurrentCulture) != 'l' || Char.ToLower(text[pos + 5], System.Globalization.CultureInfo.CurrentCulture) !=
+		'l' || Char.ToLower(text[pos + 6], System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(text[pos + 7],
 		System.Globalization.CultureInfo.CurrentCulture) != 'd') {
-	      goto L7;
+	      goto Backtrack;
 	    }
-	    a += 8;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || 3 > j - a ||
-		Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 'b' || Char.ToLower(b[a + 1],
-		System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) !=
+	    pos += 8;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || 3 > end - pos ||
+		Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 'b' || Char.ToLower(text[pos + 1],
+		System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) !=
 		't') {
-	      goto L7;
+	      goto Backtrack;
 	    }
-	    a += 3;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
-		a >= j || Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != '(') {
-	      goto L7;
+	    pos += 3;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
+		pos >= end || Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != '(') {
+	      goto Backtrack;
 	    }
-	    int z = j - a;
-	    if (j - a >= 1) {
-	      z = 1;
+	    available = end - pos;
+	    if (end - pos >= 1) {
+	      available = 1;
 	    }
-	    h = z;
-	    g = z + 1;
-	    while (--g > 0) {
-	      if (Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != 8364) {
-		a--;
+	    count = available + 1;
+	    while (--count > 0) {
+	      if (Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != '\u20AC') {
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 2;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 2;
 	    }
-	    L1:
+	    Amount:
 	    ;
-	    f[--e] = a;
-	    d[--c] = 1;
-	    if (1 > j - a) {
-	      goto L7;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    if (1 > end - pos) {
+	      goto Backtrack;
 	    }
-	    a++;
-	    g = 1;
+	    pos++;
+	    count = 1;
 	    do {
-	      if (!CharInClass(Char.ToLower(b[a - g--], System.Globalization.CultureInfo.CurrentCulture), "\0\u0004\u0001,-./\t")) {
-		goto L7;
+	      if (!CharInClass(Char.ToLower(text[pos - count--], System.Globalization.CultureInfo.CurrentCulture), "\0\u0004\u0001,-./\t")) {
+		goto Backtrack;
 	      }
 	    }
-	    while (g > 0);
-	    g = (h = j - a) + 1;
-	    while (--g > 0) {
-	      if (!CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture),
+	    while (count > 0);
+	    count = (available = end - pos) + 1;
+	    while (--count > 0) {
+	      if (!CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture),
 		"\0\u0004\u0001,-./\t")) {
-		a--;
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 3;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 3;
 	    }
-	    L3:
+	    AmountEnd:
 	    ;
-	    g = f[e++];
-	    ea.Capture(1, g, a);
-	    d[--c] = g;
-	    d[--c] = 4;
-	    if (a >= j || Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) != ')' || a >= j || !CharInClass(
-		Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || 8 > j - a || Char.ToLower(b[a],
-		System.Globalization.CultureInfo.CurrentCulture) != 'r' || Char.ToLower(b[a + 1], System.Globalization.CultureInfo.CurrentCulture) !=
-		'e' || Char.ToLower(b[a + 2], System.Globalization.CultureInfo.CurrentCulture) != 't' || Char.ToLower(b[a + 3],
-		System.Globalization.CultureInfo.CurrentCulture) != 'u' || Char.ToLower(b[a + 4], System.Globalization.CultureInfo.CurrentCulture) !=
-		'r' || Char.ToLower(b[a + 5], System.Globalization.CultureInfo.CurrentCulture) != 'n' || Char.ToLower(b[a + 6],
-		System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(b[a + 7], System.Globalization.CultureInfo.CurrentCulture) !=
+	    count = stack[stackpos++];
+	    Capture(1, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 4;
+	    if (pos >= end || Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) != ')' || pos >= end || !CharInClass(
+		Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") || 8 > end - pos || Char.ToLower(text[pos],
+		System.Globalization.CultureInfo.CurrentCulture) != 'r' || Char.ToLower(text[pos + 1], System.Globalization.CultureInfo.CurrentCulture) !=
+		'e' || Char.ToLower(text[pos + 2], System.Globalization.CultureInfo.CurrentCulture) != 't' || Char.ToLower(text[pos + 3],
+		System.Globalization.CultureInfo.CurrentCulture) != 'u' || Char.ToLower(text[pos + 4], System.Globalization.CultureInfo.CurrentCulture) !=
+		'r' || Char.ToLower(text[pos + 5], System.Globalization.CultureInfo.CurrentCulture) != 'n' || Char.ToLower(text[pos + 6],
+		System.Globalization.CultureInfo.CurrentCulture) != 'e' || Char.ToLower(text[pos + 7], System.Globalization.CultureInfo.CurrentCulture) !=
 		'd') {
-	      goto L7;
+	      goto Backtrack;
 	    }
-	    a += 8;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
-		2 > j - a || Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture) != 't' || Char.ToLower(b[a + 1],
+	    pos += 8;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d") ||
+		2 > end - pos || Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture) != 't' || Char.ToLower(text[pos + 1],
 		System.Globalization.CultureInfo.CurrentCulture) != 'o') {
-	      goto L7;
+	      goto Backtrack;
 	    }
-	    a += 2;
-	    if (a >= j || !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d")) {
-	      goto L7;
+	    pos += 2;
+	    if (pos >= end || !CharInClass(Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d")) {
+	      goto Backtrack;
 	    }
-	    f[--e] = a;
-	    d[--c] = 1;
-	    g = (h = j - a) + 1;
-	    while (--g > 0) {
-	      if (Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
-		a--;
+	    stack[--stackpos] = pos;
+	    track[--trackpos] = 1;
+	    count = (available = end - pos) + 1;
+	    while (--count > 0) {
+	      if (Char.ToLower(text[pos++], System.Globalization.CultureInfo.CurrentCulture) == '\n') {
+		pos--;
 		break;
 	      }
 	    }
-	    if (h > g) {
-	      d[--c] = h - g - 1;
-	      d[--c] = a - 1;
-	      d[--c] = 5;
+	    if (available > count) {
+	      track[--trackpos] = available - count - 1;
+	      track[--trackpos] = pos - 1;
+	      track[--trackpos] = 5;
 	    }
-	    L5:
+	    NameEnd:
 	    ;
-	    g = f[e++];
-	    ea.Capture(2, g, a);
-	    d[--c] = g;
-	    d[--c] = 4;
-	    g = f[e++];
-	    ea.Capture(0, g, a);
-	    d[--c] = g;
-	    d[--c] = 4;
-	    this.runtextpos = a;
+	    count = stack[stackpos++];
+	    Capture(2, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 4;
+	    count = stack[stackpos++];
+	    Capture(0, count, pos);
+	    track[--trackpos] = count;
+	    track[--trackpos] = 4;
+	    this.runtextpos = pos;
 	    return;
-	    L7:
+	    Backtrack:
 	    ;
 	    for (;;) {
-	      this.runtrackpos = c;
-	      this.runstackpos = e;
-	      ea.EnsureStorage();
-	      c = this.runtrackpos;
-	      e = this.runstackpos;
-	      d = this.runtrack;
-	      f = this.runstack;
-	      switch (d[c++]) {
+	      this.runtrackpos = trackpos;
+	      this.runstackpos = stackpos;
+	      EnsureStorage();
+	      trackpos = this.runtrackpos;
+	      stackpos = this.runstackpos;
+	      track = this.runtrack;
+	      stack = this.runstack;
+	      switch (track[trackpos++]) {
 	      case 1:
-		e++;
+		stackpos++;
 		continue;
 	      case 2:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L1;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto Amount;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 2;
-		goto L1;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 2;
+		goto Amount;
 	      case 3:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L3;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto AmountEnd;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 3;
-		goto L3;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 3;
+		goto AmountEnd;
 	      case 4:
-		f[--e] = d[c++];
-		ea.Uncapture();
+		stack[--stackpos] = track[trackpos++];
+		Uncapture();
 		continue;
 	      case 5:
-		a = d[c++];
-		g = d[c++];
-		if (g <= 0) {
-		  goto L5;
+		pos = track[trackpos++];
+		count = track[trackpos++];
+		if (count <= 0) {
+		  goto NameEnd;
 		}
-		d[--c] = g - 1;
-		d[--c] = a - 1;
-		d[--c] = 5;
-		goto L5;
+		track[--trackpos] = count - 1;
+		track[--trackpos] = pos - 1;
+		track[--trackpos] = 5;
+		goto NameEnd;
 	      case 0:
 	      default:
-		a = d[c++];
-		this.runtextpos = a;
+		pos = track[trackpos++];
+		this.runtextpos = pos;
 		return;
 	      }
 	    }
 	  }
 
 	  protected override bool FindFirstChar() {
-	    int a;
-	    string b = this.runtext;
-	    int c;
-	    int d = this.runtextend;
-	    for (a = this.runtextpos + 7; a < d;) {
-	      switch (c = Char.ToLower(b[a], System.Globalization.CultureInfo.CurrentCulture)) {
+	    int pos;
+	    string text = this.runtext;
+	    int start;
+	    int end = this.runtextend;
+	    for (pos = this.runtextpos + 7; pos < end;) {
+	      switch (Char.ToLower(text[pos], System.Globalization.CultureInfo.CurrentCulture)) {
 	      case 'a':
-		a += 4;
+		pos += 4;
 		continue;
 	      case 'c':
-		a += 5;
+		pos += 5;
 		continue;
 	      case 'e':
-		a += 1;
+		pos += 1;
 		continue;
 	      case 'l':
-		a += 2;
+		pos += 2;
 		continue;
 	      case 'n':
-		a += 6;
+		pos += 6;
 		continue;
 	      case 'u':
-		a += 7;
+		pos += 7;
 		continue;
 	      case 'd':
-		c = a;
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'e') {
-		  a += 1;
+		start = pos;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'e') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'l') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'l') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'l') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'l') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'a') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'a') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'c') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'c') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'n') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'n') {
+		  pos += 1;
 		  continue;
 		}
-		if (Char.ToLower(b[--c], System.Globalization.CultureInfo.CurrentCulture) != 'u') {
-		  a += 1;
+		if (Char.ToLower(text[--start], System.Globalization.CultureInfo.CurrentCulture) != 'u') {
+		  pos += 1;
 		  continue;
 		}
-		this.runtextpos = c;
+		this.runtextpos = start;
 		return true;
 	      default:
-		a += 8;
+		pos += 8;
 		continue;
 	      }
 	    }
