@@ -14,8 +14,8 @@ namespace Alvazo.UserActionPatterns
 
 		protected override void Go()
 		{
-		   string s22 = runtext;
-		   int i1 = runtextend;
+		   string text = runtext;
+		   int end = runtextend;
 		   int pos = runtextpos;
 		   int[] runtrack48 = runtrack;
 		   int runtrackpos48 = runtrackpos;
@@ -36,29 +36,29 @@ namespace Alvazo.UserActionPatterns
 		      {
 		      case StepDealer:
 		         // Match "dea", then [lI|], then "er", then [:;]
-		         if (3 > i1 - pos || Char.ToLower(s22[pos]) != 'd' || Char.ToLower(s22[pos + 1]) != 'e' || Char.ToLower(s22[pos + 2]) != 'a')
+		         if (3 > end - pos || Char.ToLower(text[pos]) != 'd' || Char.ToLower(text[pos + 1]) != 'e' || Char.ToLower(text[pos + 2]) != 'a')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0006\0ijlm|}") || 2 > i1 - pos || Char.ToLower(s22[pos]) != 'e' || Char.ToLower(s22[pos + 1]) != 'r')
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0006\0ijlm|}") || 2 > end - pos || Char.ToLower(text[pos]) != 'e' || Char.ToLower(text[pos + 1]) != 'r')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 2;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0002\0:<"))
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0002\0:<"))
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -75,25 +75,25 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepDealing:
 		         // Match "dea", then [ltI|], then "ing"
-		         if (3 > i1 - pos || Char.ToLower(s22[pos]) != 'd' || Char.ToLower(s22[pos + 1]) != 'e' || Char.ToLower(s22[pos + 2]) != 'a')
+		         if (3 > end - pos || Char.ToLower(text[pos]) != 'd' || Char.ToLower(text[pos + 1]) != 'e' || Char.ToLower(text[pos + 2]) != 'a')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0008\0ijlmtu|}") || 3 > i1 - pos || Char.ToLower(s22[pos]) != 'i' || Char.ToLower(s22[pos + 1]) != 'n' || Char.ToLower(s22[pos + 2]) != 'g')
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0008\0ijlmtu|}") || 3 > end - pos || Char.ToLower(text[pos]) != 'i' || Char.ToLower(text[pos + 1]) != 'n' || Char.ToLower(text[pos + 2]) != 'g')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
 		         // Match a whitespace character 1 or more time(s), lazily
-		         if (1 > i1 - pos || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		         if (1 > end - pos || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
-		         if ((count = i1 - pos) > 0)
+		         if ((count = end - pos) > 0)
 		         {
 		            runtrack48[--runtrackpos48] = count - 1;
 		            runtrack48[--runtrackpos48] = pos;
@@ -104,12 +104,12 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepHole:
 		         // Match h[oc][ltI|]e, then a whitespace character 1 or more time(s), lazily
-		         if (pos >= i1 || Char.ToLower(s22[pos++]) != 'h' || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\0cdop") || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0008\0ijlmtu|}") || pos >= i1 || Char.ToLower(s22[pos++]) != 'e' || 1 > i1 - pos || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		         if (pos >= end || Char.ToLower(text[pos++]) != 'h' || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\0cdop") || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0008\0ijlmtu|}") || pos >= end || Char.ToLower(text[pos++]) != 'e' || 1 > end - pos || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
-		         if ((count = i1 - pos) > 0)
+		         if ((count = end - pos) > 0)
 		         {
 		            runtrack48[--runtrackpos48] = count - 1;
 		            runtrack48[--runtrackpos48] = pos;
@@ -120,7 +120,7 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepCards:
 		         // Match "cards"
-		         if (5 > i1 - pos || Char.ToLower(s22[pos]) != 'c' || Char.ToLower(s22[pos + 1]) != 'a' || Char.ToLower(s22[pos + 2]) != 'r' || Char.ToLower(s22[pos + 3]) != 'd' || Char.ToLower(s22[pos + 4]) != 's')
+		         if (5 > end - pos || Char.ToLower(text[pos]) != 'c' || Char.ToLower(text[pos + 1]) != 'a' || Char.ToLower(text[pos + 2]) != 'r' || Char.ToLower(text[pos + 3]) != 'd' || Char.ToLower(text[pos + 4]) != 's')
 		         {
 		            step = StepBacktrack;
 		            continue;
@@ -162,7 +162,7 @@ namespace Alvazo.UserActionPatterns
 		         case 3:
 		            pos = runtrack48[runtrackpos48++];
 		            count = runtrack48[runtrackpos48++];
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d")) continue;
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d")) continue;
 		            if (count > 0)
 		            {
 		               runtrack48[--runtrackpos48] = count - 1;
@@ -174,7 +174,7 @@ namespace Alvazo.UserActionPatterns
 		         case 4:
 		            pos = runtrack48[runtrackpos48++];
 		            count = runtrack48[runtrackpos48++];
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d")) continue;
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d")) continue;
 		            if (count > 0)
 		            {
 		               runtrack48[--runtrackpos48] = count - 1;
@@ -201,17 +201,17 @@ namespace Alvazo.UserActionPatterns
 		protected override bool FindFirstChar()
 		{
 		   int pos;
-		   string s22 = runtext;
-		   char ch23;
-		   int i0;
-		   int i1 = runtextend;
+		   string text = runtext;
+		   char ch;
+		   int start;
+		   int end = runtextend;
 		   pos = runtextpos + 2;
-		   while (pos < i1)
+		   while (pos < end)
 		   {
-		      ch23 = Char.ToLower(s22[pos]);
-		      if (ch23 != 'a')
+		      ch = Char.ToLower(text[pos]);
+		      if (ch != 'a')
 		      {
-		         switch (ch23)
+		         switch (ch)
 		         {
 		         case 'd':
 		            pos += 2;
@@ -225,18 +225,18 @@ namespace Alvazo.UserActionPatterns
 		         }
 		         continue;
 		      }
-		      i0 = pos;
-		      if (Char.ToLower(s22[--i0]) != 'e')
+		      start = pos;
+		      if (Char.ToLower(text[--start]) != 'e')
 		      {
 		         pos += 1;
 		         continue;
 		      }
-		      if (Char.ToLower(s22[--i0]) != 'd')
+		      if (Char.ToLower(text[--start]) != 'd')
 		      {
 		         pos += 1;
 		         continue;
 		      }
-		      runtextpos = i0;
+		      runtextpos = start;
 		      return true;
 		   }
 		   runtextpos = runtextend;

@@ -21,8 +21,8 @@ namespace Alvazo.UserActionPatterns
 
 		protected override void Go()
 		{
-		   string s22 = runtext;
-		   int i1 = runtextend;
+		   string text = runtext;
+		   int end = runtextend;
 		   int pos = runtextpos;
 		   int[] runtrack50 = runtrack;
 		   int runtrackpos50 = runtrackpos;
@@ -43,29 +43,29 @@ namespace Alvazo.UserActionPatterns
 		      {
 		      case StepDealer:
 		         // Match "dea", then [lI|], then "er", then [:;]
-		         if (3 > i1 - pos || Char.ToLower(s22[pos]) != 'd' || Char.ToLower(s22[pos + 1]) != 'e' || Char.ToLower(s22[pos + 2]) != 'a')
+		         if (3 > end - pos || Char.ToLower(text[pos]) != 'd' || Char.ToLower(text[pos + 1]) != 'e' || Char.ToLower(text[pos + 2]) != 'a')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0006\0ijlm|}") || 2 > i1 - pos || Char.ToLower(s22[pos]) != 'e' || Char.ToLower(s22[pos + 1]) != 'r')
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0006\0ijlm|}") || 2 > end - pos || Char.ToLower(text[pos]) != 'e' || Char.ToLower(text[pos + 1]) != 'r')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 2;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0002\0:<"))
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0002\0:<"))
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -84,7 +84,7 @@ namespace Alvazo.UserActionPatterns
 		         // Group 1 starts here: any character but a newline 0 or more time(s), lazily
 		         runstack50[--runstackpos50] = pos;
 		         runtrack50[--runtrackpos50] = 1;
-		         if ((count = i1 - pos) > 0)
+		         if ((count = end - pos) > 0)
 		         {
 		            runtrack50[--runtrackpos50] = count - 1;
 		            runtrack50[--runtrackpos50] = pos;
@@ -100,11 +100,11 @@ namespace Alvazo.UserActionPatterns
 		         runtrack50[--runtrackpos50] = count;
 		         runtrack50[--runtrackpos50] = 4;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -123,18 +123,18 @@ namespace Alvazo.UserActionPatterns
 		         // First alternative: [pP][oc]sts
 		         runtrack50[--runtrackpos50] = pos;
 		         runtrack50[--runtrackpos50] = 6;
-		         if (pos >= i1 || Char.ToLower(s22[pos++]) != 'p' || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\0cdop") || 3 > i1 - pos || Char.ToLower(s22[pos]) != 's' || Char.ToLower(s22[pos + 1]) != 't' || Char.ToLower(s22[pos + 2]) != 's')
+		         if (pos >= end || Char.ToLower(text[pos++]) != 'p' || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\0cdop") || 3 > end - pos || Char.ToLower(text[pos]) != 's' || Char.ToLower(text[pos + 1]) != 't' || Char.ToLower(text[pos + 2]) != 's')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -151,7 +151,7 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepPostsBlind:
 		         // Match [B8][B8]
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\089bc") || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\089bc"))
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\089bc") || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\089bc"))
 		         {
 		            step = StepBacktrack;
 		            continue;
@@ -161,18 +161,18 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepMakes:
 		         // Second alternative: "makes"
-		         if (5 > i1 - pos || Char.ToLower(s22[pos]) != 'm' || Char.ToLower(s22[pos + 1]) != 'a' || Char.ToLower(s22[pos + 2]) != 'k' || Char.ToLower(s22[pos + 3]) != 'e' || Char.ToLower(s22[pos + 4]) != 's')
+		         if (5 > end - pos || Char.ToLower(text[pos]) != 'm' || Char.ToLower(text[pos + 1]) != 'a' || Char.ToLower(text[pos + 2]) != 'k' || Char.ToLower(text[pos + 3]) != 'e' || Char.ToLower(text[pos + 4]) != 's')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 5;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -189,18 +189,18 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepUp:
 		         // Match "up"
-		         if (2 > i1 - pos || Char.ToLower(s22[pos]) != 'u' || Char.ToLower(s22[pos + 1]) != 'p')
+		         if (2 > end - pos || Char.ToLower(text[pos]) != 'u' || Char.ToLower(text[pos + 1]) != 'p')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 2;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -217,18 +217,18 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepFor:
 		         // Match "for"
-		         if (3 > i1 - pos || Char.ToLower(s22[pos]) != 'f' || Char.ToLower(s22[pos + 1]) != 'o' || Char.ToLower(s22[pos + 2]) != 'r')
+		         if (3 > end - pos || Char.ToLower(text[pos]) != 'f' || Char.ToLower(text[pos + 1]) != 'o' || Char.ToLower(text[pos + 2]) != 'r')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -245,18 +245,18 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepMissed:
 		         // Match "missed"
-		         if (6 > i1 - pos || Char.ToLower(s22[pos]) != 'm' || Char.ToLower(s22[pos + 1]) != 'i' || Char.ToLower(s22[pos + 2]) != 's' || Char.ToLower(s22[pos + 3]) != 's' || Char.ToLower(s22[pos + 4]) != 'e' || Char.ToLower(s22[pos + 5]) != 'd')
+		         if (6 > end - pos || Char.ToLower(text[pos]) != 'm' || Char.ToLower(text[pos + 1]) != 'i' || Char.ToLower(text[pos + 2]) != 's' || Char.ToLower(text[pos + 3]) != 's' || Char.ToLower(text[pos + 4]) != 'e' || Char.ToLower(text[pos + 5]) != 'd')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 6;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -273,7 +273,7 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepMissedBlind:
 		         // Match [B8][B8]
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\089bc") || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\089bc"))
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\089bc") || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\089bc"))
 		         {
 		            step = StepBacktrack;
 		            continue;
@@ -318,7 +318,7 @@ namespace Alvazo.UserActionPatterns
 		         case 3:
 		            pos = runtrack50[runtrackpos50++];
 		            count = runtrack50[runtrackpos50++];
-		            if (Char.ToLower(s22[pos++]) == '\n') continue;
+		            if (Char.ToLower(text[pos++]) == '\n') continue;
 		            if (count > 0)
 		            {
 		               runtrack50[--runtrackpos50] = count - 1;
@@ -415,17 +415,17 @@ namespace Alvazo.UserActionPatterns
 		protected override bool FindFirstChar()
 		{
 		   int pos;
-		   string s22 = runtext;
-		   char ch23;
-		   int i0;
-		   int i1 = runtextend;
+		   string text = runtext;
+		   char ch;
+		   int start;
+		   int end = runtextend;
 		   pos = runtextpos + 2;
-		   while (pos < i1)
+		   while (pos < end)
 		   {
-		      ch23 = Char.ToLower(s22[pos]);
-		      if (ch23 != 'a')
+		      ch = Char.ToLower(text[pos]);
+		      if (ch != 'a')
 		      {
-		         switch (ch23)
+		         switch (ch)
 		         {
 		         case 'd':
 		            pos += 2;
@@ -439,18 +439,18 @@ namespace Alvazo.UserActionPatterns
 		         }
 		         continue;
 		      }
-		      i0 = pos;
-		      if (Char.ToLower(s22[--i0]) != 'e')
+		      start = pos;
+		      if (Char.ToLower(text[--start]) != 'e')
 		      {
 		         pos += 1;
 		         continue;
 		      }
-		      if (Char.ToLower(s22[--i0]) != 'd')
+		      if (Char.ToLower(text[--start]) != 'd')
 		      {
 		         pos += 1;
 		         continue;
 		      }
-		      runtextpos = i0;
+		      runtextpos = start;
 		      return true;
 		   }
 		   runtextpos = runtextend;

@@ -15,8 +15,8 @@ namespace Alvazo.UserActionPatterns
 
 		protected override void Go()
 		{
-		   string s22 = runtext;
-		   int i1 = runtextend;
+		   string text = runtext;
+		   int end = runtextend;
 		   int pos = runtextpos;
 		   int[] runtrack49 = runtrack;
 		   int runtrackpos49 = runtrackpos;
@@ -37,29 +37,29 @@ namespace Alvazo.UserActionPatterns
 		      {
 		      case StepDealer:
 		         // Match "dea", then [lI|], then "er", then [:;]
-		         if (3 > i1 - pos || Char.ToLower(s22[pos]) != 'd' || Char.ToLower(s22[pos + 1]) != 'e' || Char.ToLower(s22[pos + 2]) != 'a')
+		         if (3 > end - pos || Char.ToLower(text[pos]) != 'd' || Char.ToLower(text[pos + 1]) != 'e' || Char.ToLower(text[pos + 2]) != 'a')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0006\0ijlm|}") || 2 > i1 - pos || Char.ToLower(s22[pos]) != 'e' || Char.ToLower(s22[pos + 1]) != 'r')
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0006\0ijlm|}") || 2 > end - pos || Char.ToLower(text[pos]) != 'e' || Char.ToLower(text[pos + 1]) != 'r')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 2;
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0002\0:<"))
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0002\0:<"))
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -78,7 +78,7 @@ namespace Alvazo.UserActionPatterns
 		         // Group 1 starts here: any character but a newline 0 or more time(s), lazily
 		         runstack49[--runstackpos49] = pos;
 		         runtrack49[--runtrackpos49] = 1;
-		         if ((count = i1 - pos) > 0)
+		         if ((count = end - pos) > 0)
 		         {
 		            runtrack49[--runtrackpos49] = count - 1;
 		            runtrack49[--runtrackpos49] = pos;
@@ -94,11 +94,11 @@ namespace Alvazo.UserActionPatterns
 		         runtrack49[--runtrackpos49] = count;
 		         runtrack49[--runtrackpos49] = 4;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -115,18 +115,18 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepPosts:
 		         // Match [pP][oc]sts
-		         if (pos >= i1 || Char.ToLower(s22[pos++]) != 'p' || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\0cdop") || 3 > i1 - pos || Char.ToLower(s22[pos]) != 's' || Char.ToLower(s22[pos + 1]) != 't' || Char.ToLower(s22[pos + 2]) != 's')
+		         if (pos >= end || Char.ToLower(text[pos++]) != 'p' || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\0cdop") || 3 > end - pos || Char.ToLower(text[pos]) != 's' || Char.ToLower(text[pos + 1]) != 't' || Char.ToLower(text[pos + 2]) != 's')
 		         {
 		            step = StepBacktrack;
 		            continue;
 		         }
 		         pos += 3;
 		         // Match a whitespace character 0 or more time(s), greedily
-		         available = i1 - pos;
+		         available = end - pos;
 		         count = available + 1;
 		         while (--count > 0)
 		         {
-		            if (!RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\0\u0001d"))
+		            if (!RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\0\u0001d"))
 		            {
 		               pos--;
 		               break;
@@ -143,7 +143,7 @@ namespace Alvazo.UserActionPatterns
 
 		      case StepBlind:
 		         // Match [S5][B8]
-		         if (pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\056st") || pos >= i1 || !RegexRunner.CharInClass(Char.ToLower(s22[pos++]), "\0\u0004\089bc"))
+		         if (pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\056st") || pos >= end || !RegexRunner.CharInClass(Char.ToLower(text[pos++]), "\0\u0004\089bc"))
 		         {
 		            step = StepBacktrack;
 		            continue;
@@ -184,7 +184,7 @@ namespace Alvazo.UserActionPatterns
 		         case 3:
 		            pos = runtrack49[runtrackpos49++];
 		            count = runtrack49[runtrackpos49++];
-		            if (Char.ToLower(s22[pos++]) == '\n') continue;
+		            if (Char.ToLower(text[pos++]) == '\n') continue;
 		            if (count > 0)
 		            {
 		               runtrack49[--runtrackpos49] = count - 1;
@@ -233,17 +233,17 @@ namespace Alvazo.UserActionPatterns
 		protected override bool FindFirstChar()
 		{
 		   int pos;
-		   string s22 = runtext;
-		   char ch23;
-		   int i0;
-		   int i1 = runtextend;
+		   string text = runtext;
+		   char ch;
+		   int start;
+		   int end = runtextend;
 		   pos = runtextpos + 2;
-		   while (pos < i1)
+		   while (pos < end)
 		   {
-		      ch23 = Char.ToLower(s22[pos]);
-		      if (ch23 != 'a')
+		      ch = Char.ToLower(text[pos]);
+		      if (ch != 'a')
 		      {
-		         switch (ch23)
+		         switch (ch)
 		         {
 		         case 'd':
 		            pos += 2;
@@ -257,18 +257,18 @@ namespace Alvazo.UserActionPatterns
 		         }
 		         continue;
 		      }
-		      i0 = pos;
-		      if (Char.ToLower(s22[--i0]) != 'e')
+		      start = pos;
+		      if (Char.ToLower(text[--start]) != 'e')
 		      {
 		         pos += 1;
 		         continue;
 		      }
-		      if (Char.ToLower(s22[--i0]) != 'd')
+		      if (Char.ToLower(text[--start]) != 'd')
 		      {
 		         pos += 1;
 		         continue;
 		      }
-		      runtextpos = i0;
+		      runtextpos = start;
 		      return true;
 		   }
 		   runtextpos = runtextend;
