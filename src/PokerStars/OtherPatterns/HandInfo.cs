@@ -50,15 +50,14 @@ namespace PokerStars.OtherPatterns {
     }
 
     protected override void Go() {
-        HandInfoRunner mn = this;
         int pos;
         string tc = runtext;
         int trackpos;
         int[] tr;
         int stackpos;
         int[] ST;
-        int skip = 0;
-        int remainingWordCount = 0;
+        int count = 0;
+        int available = 0;
         int start = 0;
         int mark = 0;
         int code = 0;
@@ -91,9 +90,9 @@ namespace PokerStars.OtherPatterns {
                     pos++;
                     if (!RegexRunner.CharInClass(Lower(tc[pos - 1]), SpaceClass))
                         break;
-                    remainingWordCount = end - pos;
-                    skip = remainingWordCount + 1;
-                    while (--skip > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (!RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass))
                         {
@@ -101,9 +100,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (remainingWordCount > skip)
+                    if (available > count)
                     {
-                        tr[--trackpos] = remainingWordCount - skip - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 2;
                     }
@@ -121,9 +120,9 @@ namespace PokerStars.OtherPatterns {
                     pos++;
                     if (!RegexRunner.CharInClass(Lower(tc[pos - 1]), DigitClass))
                         break;
-                    remainingWordCount = end - pos;
-                    skip = remainingWordCount + 1;
-                    while (--skip > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (!RegexRunner.CharInClass(Lower(tc[pos++]), DigitClass))
                         {
@@ -131,9 +130,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (remainingWordCount > skip)
+                    if (available > count)
                     {
-                        tr[--trackpos] = remainingWordCount - skip - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 3;
                     }
@@ -142,7 +141,7 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.HandId:
                     start = ST[stackpos++];
-                    mn.Capture(1, start, pos);
+                    Capture(1, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     step = Step.Backtrack;
@@ -151,9 +150,9 @@ namespace PokerStars.OtherPatterns {
                     pos++;
                     if (!RegexRunner.CharInClass(Lower(tc[pos - 1]), SpaceClass))
                         break;
-                    remainingWordCount = end - pos;
-                    skip = remainingWordCount + 1;
-                    while (--skip > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (!RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass))
                         {
@@ -161,9 +160,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (remainingWordCount > skip)
+                    if (available > count)
                     {
-                        tr[--trackpos] = remainingWordCount - skip - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 5;
                     }
@@ -196,7 +195,7 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.GameCaptured:
                     start = ST[stackpos++];
-                    mn.Capture(2, start, pos);
+                    Capture(2, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     ST[--stackpos] = -1;
@@ -214,7 +213,7 @@ namespace PokerStars.OtherPatterns {
                     if (pos >= end || Lower(tc[pos++]) == '\n')
                         break;
                     start = ST[stackpos++];
-                    mn.Capture(3, start, pos);
+                    Capture(3, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     tr[--trackpos] = pos;
@@ -247,13 +246,13 @@ namespace PokerStars.OtherPatterns {
                     break;
 
                 case Step.LoopCheck:
-                    skip = ST[stackpos++];
+                    count = ST[stackpos++];
                     mark = ST[stackpos++];
                     tr[--trackpos] = mark;
-                    if ((mark != pos || skip < 0) && skip < 1)
+                    if ((mark != pos || count < 0) && count < 1)
                     {
                         ST[--stackpos] = pos;
-                        ST[--stackpos] = skip + 1;
+                        ST[--stackpos] = count + 1;
                         tr[--trackpos] = 10;
                         if (trackpos > 136 && stackpos > 102)
                         {
@@ -264,7 +263,7 @@ namespace PokerStars.OtherPatterns {
                         step = Step.Backtrack;
                         break;
                     }
-                    tr[--trackpos] = skip;
+                    tr[--trackpos] = count;
                     tr[--trackpos] = 12;
                     step = Step.Limit;
                     break;
@@ -282,7 +281,7 @@ namespace PokerStars.OtherPatterns {
                     if (pos >= end || !RegexRunner.CharInClass(Lower(tc[pos++]), CurrencyClass))
                         break;
                     start = ST[stackpos++];
-                    mn.Capture(4, start, pos);
+                    Capture(4, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     // Get limit amount from after the currency symbol.
@@ -293,9 +292,9 @@ namespace PokerStars.OtherPatterns {
                     pos++;
                     if (!RegexRunner.CharInClass(Lower(tc[pos - 1]), AmountClass))
                         break;
-                    remainingWordCount = end - pos;
-                    skip = remainingWordCount + 1;
-                    while (--skip > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (!RegexRunner.CharInClass(Lower(tc[pos++]), AmountClass))
                         {
@@ -303,9 +302,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (remainingWordCount > skip)
+                    if (available > count)
                     {
-                        tr[--trackpos] = remainingWordCount - skip - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 13;
                     }
@@ -314,7 +313,7 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.LowStake:
                     start = ST[stackpos++];
-                    mn.Capture(5, start, pos);
+                    Capture(5, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     step = Step.Backtrack;
@@ -328,9 +327,9 @@ namespace PokerStars.OtherPatterns {
                     pos++;
                     if (!RegexRunner.CharInClass(Lower(tc[pos - 1]), AmountClass))
                         break;
-                    remainingWordCount = end - pos;
-                    skip = remainingWordCount + 1;
-                    while (--skip > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (!RegexRunner.CharInClass(Lower(tc[pos++]), AmountClass))
                         {
@@ -338,9 +337,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (remainingWordCount > skip)
+                    if (available > count)
                     {
-                        tr[--trackpos] = remainingWordCount - skip - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 14;
                     }
@@ -349,7 +348,7 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.HighStake:
                     start = ST[stackpos++];
-                    mn.Capture(6, start, pos);
+                    Capture(6, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     step = Step.Backtrack;
@@ -363,16 +362,16 @@ namespace PokerStars.OtherPatterns {
                     if (Lower(tc[pos - 3]) == '\n' || Lower(tc[pos - 2]) == '\n' || Lower(tc[pos - 1]) == '\n')
                         break;
                     start = ST[stackpos++];
-                    mn.Capture(7, start, pos);
+                    Capture(7, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     if (pos >= end || Lower(tc[pos++]) != ')' || pos >= end || !RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass) || pos >= end || Lower(tc[pos++]) != '-' || pos >= end || !RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass))
                         break;
                     ST[--stackpos] = pos;
                     tr[--trackpos] = 1;
-                    remainingWordCount = end - pos;
-                    skip = remainingWordCount + 1;
-                    while (--skip > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (Lower(tc[pos++]) == '\n')
                         {
@@ -380,9 +379,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (remainingWordCount > skip)
+                    if (available > count)
                     {
-                        tr[--trackpos] = remainingWordCount - skip - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 15;
                     }
@@ -391,11 +390,11 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.Rest:
                     start = ST[stackpos++];
-                    mn.Capture(8, start, pos);
+                    Capture(8, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     start = ST[stackpos++];
-                    mn.Capture(0, start, pos);
+                    Capture(0, start, pos);
                     tr[--trackpos] = start;
                     tr[--trackpos] = 4;
                     step = Step.Done;
@@ -408,7 +407,7 @@ namespace PokerStars.OtherPatterns {
                 case Step.Backtrack:
                     this.runtrackpos = trackpos;
                     this.runstackpos = stackpos;
-                    mn.EnsureStorage();
+                    EnsureStorage();
                     trackpos = this.runtrackpos;
                     stackpos = this.runstackpos;
                     tr = this.runtrack;
@@ -426,10 +425,10 @@ namespace PokerStars.OtherPatterns {
                         case 14:
                         case 15:
                             pos = tr[trackpos++];
-                            skip = tr[trackpos++];
-                            if (skip > 0)
+                            count = tr[trackpos++];
+                            if (count > 0)
                             {
-                                tr[--trackpos] = skip - 1;
+                                tr[--trackpos] = count - 1;
                                 tr[--trackpos] = pos - 1;
                                 tr[--trackpos] = code;
                             }
@@ -442,7 +441,7 @@ namespace PokerStars.OtherPatterns {
                             break;
                         case 4:
                             ST[--stackpos] = tr[trackpos++];
-                            mn.Uncapture();
+                            Uncapture();
                             break;
                         case 6:
                             pos = tr[trackpos++];
@@ -460,24 +459,24 @@ namespace PokerStars.OtherPatterns {
                             step = Step.O;
                             break;
                         case 10:
-                            if ((skip = ST[stackpos++] - 1) >= 0)
+                            if ((count = ST[stackpos++] - 1) >= 0)
                             {
                                 pos = ST[stackpos++];
-                                tr[--trackpos] = skip;
+                                tr[--trackpos] = count;
                                 tr[--trackpos] = 12;
                                 step = Step.Limit;
                                 break;
                             }
                             ST[stackpos] = tr[trackpos++];
-                            ST[--stackpos] = skip;
+                            ST[--stackpos] = count;
                             break;
                         case 11:
                             step = Step.Mixed;
                             break;
                         case 12:
-                            skip = tr[trackpos++];
+                            count = tr[trackpos++];
                             ST[--stackpos] = tr[trackpos++];
-                            ST[--stackpos] = skip;
+                            ST[--stackpos] = count;
                             break;
                         case 0:
                         default:

@@ -37,19 +37,18 @@ namespace PokerStars.OtherPatterns {
     }
 
     protected override void Go() {
-        HandStartMarkerRunner cc = this;
         int pos;
-        int handtextlength;
+        int end;
         string tc = runtext;
         int capstart = 0;
-        int wordcount_two = 0;
-        int wordcount_one = 0;
+        int available = 0;
+        int count = 0;
         int[] tr;
         int trackpos;
         int[] ST;
         int stackpos;
         Step step = Step.Header;
-        handtextlength = runtextend;
+        end = runtextend;
         pos = runtextpos;
         tr = this.runtrack;
         trackpos = this.runtrackpos;
@@ -65,21 +64,21 @@ namespace PokerStars.OtherPatterns {
             {
                 case Step.Header:
                     step = Step.Backtrack;
-                    if (!IsAt(tc, pos, handtextlength, "pokerstars"))
+                    if (!IsAt(tc, pos, end, "pokerstars"))
                         break;
                     pos = 10 + pos;
-                    if (pos >= handtextlength || !RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass))
+                    if (pos >= end || !RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass))
                         break;
                     tr[--trackpos] = pos;
                     tr[--trackpos] = 2;
-                    if (!IsAt(tc, pos, handtextlength, "game"))
+                    if (!IsAt(tc, pos, end, "game"))
                         break;
                     pos = 4 + pos;
                     step = Step.AfterWord;
                     break;
 
                 case Step.Hand:
-                    if (!IsAt(tc, pos, handtextlength, "hand"))
+                    if (!IsAt(tc, pos, end, "hand"))
                     {
                         step = Step.Backtrack;
                         break;
@@ -90,18 +89,18 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.AfterWord:
                     step = Step.Backtrack;
-                    if (pos >= handtextlength || !RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass) || pos >= handtextlength || Lower(tc[pos++]) != '#')
+                    if (pos >= end || !RegexRunner.CharInClass(Lower(tc[pos++]), SpaceClass) || pos >= end || Lower(tc[pos++]) != '#')
                         break;
                     ST[--stackpos] = pos;
                     tr[--trackpos] = 1;
-                    if (1 > handtextlength - pos)
+                    if (1 > end - pos)
                         break;
                     pos++;
                     if (!RegexRunner.CharInClass(Lower(tc[pos - 1]), DigitClass))
                         break;
-                    wordcount_two = handtextlength - pos;
-                    wordcount_one = wordcount_two + 1;
-                    while (--wordcount_one > 0)
+                    available = end - pos;
+                    count = available + 1;
+                    while (--count > 0)
                     {
                         if (!RegexRunner.CharInClass(Lower(tc[pos++]), DigitClass))
                         {
@@ -109,9 +108,9 @@ namespace PokerStars.OtherPatterns {
                             break;
                         }
                     }
-                    if (wordcount_two > wordcount_one)
+                    if (available > count)
                     {
-                        tr[--trackpos] = wordcount_two - wordcount_one - 1;
+                        tr[--trackpos] = available - count - 1;
                         tr[--trackpos] = pos - 1;
                         tr[--trackpos] = 3;
                     }
@@ -120,16 +119,16 @@ namespace PokerStars.OtherPatterns {
 
                 case Step.HandId:
                     capstart = ST[stackpos++];
-                    cc.Capture(1, capstart, pos);
+                    Capture(1, capstart, pos);
                     tr[--trackpos] = capstart;
                     tr[--trackpos] = 4;
-                    if (pos >= handtextlength || Lower(tc[pos++]) != ':')
+                    if (pos >= end || Lower(tc[pos++]) != ':')
                     {
                         step = Step.Backtrack;
                         break;
                     }
                     capstart = ST[stackpos++];
-                    cc.Capture(0, capstart, pos);
+                    Capture(0, capstart, pos);
                     tr[--trackpos] = capstart;
                     tr[--trackpos] = 4;
                     step = Step.Done;
@@ -142,7 +141,7 @@ namespace PokerStars.OtherPatterns {
                 case Step.Backtrack:
                     this.runtrackpos = trackpos;
                     this.runstackpos = stackpos;
-                    cc.EnsureStorage();
+                    EnsureStorage();
                     trackpos = this.runtrackpos;
                     stackpos = this.runstackpos;
                     tr = this.runtrack;
@@ -158,10 +157,10 @@ namespace PokerStars.OtherPatterns {
                             break;
                         case 3:
                             pos = tr[trackpos++];
-                            wordcount_one = tr[trackpos++];
-                            if (wordcount_one > 0)
+                            count = tr[trackpos++];
+                            if (count > 0)
                             {
-                                tr[--trackpos] = wordcount_one - 1;
+                                tr[--trackpos] = count - 1;
                                 tr[--trackpos] = pos - 1;
                                 tr[--trackpos] = 3;
                             }
@@ -169,7 +168,7 @@ namespace PokerStars.OtherPatterns {
                             break;
                         case 4:
                             ST[--stackpos] = tr[trackpos++];
-                            cc.Uncapture();
+                            Uncapture();
                             break;
                         case 0:
                         default:
@@ -186,16 +185,16 @@ namespace PokerStars.OtherPatterns {
         string tc = runtext;
         string word = "pokerstars";
         int pos;
-        int charloc;
+        int check;
         int shift;
         pos = runtextpos + 9;
-        int trackpos = runtextend;
-        while (pos < trackpos)
+        int end = runtextend;
+        while (pos < end)
         {
-            char cl275 = Lower(tc[pos]);
-            if (cl275 != 's')
+            char ch = Lower(tc[pos]);
+            if (ch != 's')
             {
-                switch (cl275)
+                switch (ch)
                 {
                     case 'a':
                         shift = 2;
@@ -225,15 +224,15 @@ namespace PokerStars.OtherPatterns {
                 pos += shift;
                 continue;
             }
-            charloc = 1;
-            while (charloc <= 9 && Lower(tc[pos - charloc]) == word[9 - charloc])
-                charloc++;
-            if (charloc > 9)
+            check = 1;
+            while (check <= 9 && Lower(tc[pos - check]) == word[9 - check])
+                check++;
+            if (check > 9)
             {
                 runtextpos = pos - 9;
                 return true;
             }
-            pos += charloc == 2 ? 4 : 1;
+            pos += check == 2 ? 4 : 1;
         }
         runtextpos = runtextend;
         return false;
