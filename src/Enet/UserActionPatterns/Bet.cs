@@ -1,5 +1,3 @@
-#pragma warning disable 168
-
 namespace Enet.UserActionPatterns
 {
 	using System;
@@ -8,10 +6,8 @@ namespace Enet.UserActionPatterns
 
 	internal class BetRunner:RegexRunner {
 		protected override void Go() {
-			BetRunner fm = this;
 			int pos;
 			string tmpstr = runtext;
-			int stack;
 			int[] tmpTrack;
 			int tmpTrackCount;
 			int[] tmpStack;
@@ -19,14 +15,10 @@ namespace Enet.UserActionPatterns
 			int tmp;
 			int tmp2;
 			int end_1;
-			int start_1;
-			int _trackpos;
-			int _textstart;
-			start_1 = runtextbeg;
 			end_1 = runtextend;
 			pos = runtextpos;
 			tmpTrack = runtrack;
-			_trackpos = tmpTrackCount = runtrackpos;
+			tmpTrackCount = runtrackpos;
 			tmpStack = runstack;
 			stackpos = runstackpos;
 			tmpTrack[--tmpTrackCount] = pos;
@@ -162,7 +154,7 @@ namespace Enet.UserActionPatterns
 			for (;;) {
 				runtrackpos = tmpTrackCount;
 				runstackpos = stackpos;
-				fm.EnsureStorage();
+				EnsureStorage();
 				tmpTrackCount = runtrackpos;
 				stackpos = runstackpos;
 				tmpTrack = runtrack;
