@@ -79,7 +79,6 @@ namespace BraraLia.OtherPatterns
 		
 		protected override void Go()
 		{
-			TourneyHandInfoRunner ge = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -95,16 +94,16 @@ namespace BraraLia.OtherPatterns
 				{
 					continue;
 				}
-				ge.Capture(1, start, i);
+				Capture(1, start, i);
 				for (int group = 2; group <= 13; group++)
 				{
 					if (groups[2 * group] >= 0)
 					{
-						ge.Capture(group, groups[2 * group], groups[2 * group + 1]);
+						Capture(group, groups[2 * group], groups[2 * group + 1]);
 					}
 				}
 				runtextpos = groups[27];
-				ge.Capture(0, start, runtextpos);
+				Capture(0, start, runtextpos);
 				return;
 			}
 			runtextpos = start;

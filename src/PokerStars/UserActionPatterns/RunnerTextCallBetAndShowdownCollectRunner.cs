@@ -85,7 +85,6 @@ namespace PokerStars.UserActionPatterns
 		
 		protected override void Go()
 		{
-			CallRunner ge = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -113,14 +112,14 @@ namespace PokerStars.UserActionPatterns
 				bool isAllIn = RunnerText.SpaceThen(s, ref allInEnd, end, "and")
 					&& RunnerText.SpaceThen(s, ref allInEnd, end, "is")
 					&& RunnerText.SpaceThen(s, ref allInEnd, end, "all-in");
-				ge.Capture(1, start, nameEnd);
-				ge.Capture(2, amountStart, amountEnd);
+				Capture(1, start, nameEnd);
+				Capture(2, amountStart, amountEnd);
 				if (isAllIn)
 				{
-					ge.Capture(3, amountEnd, allInEnd);
+					Capture(3, amountEnd, allInEnd);
 					i = allInEnd;
 				}
-				ge.Capture(0, start, i);
+				Capture(0, start, i);
 				runtextpos = i;
 				return;
 			}
@@ -175,7 +174,6 @@ namespace PokerStars.UserActionPatterns
 		
 		protected override void Go()
 		{
-			BetRunner ge = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -203,14 +201,14 @@ namespace PokerStars.UserActionPatterns
 				bool isAllIn = RunnerText.SpaceThen(s, ref allInEnd, end, "and")
 					&& RunnerText.SpaceThen(s, ref allInEnd, end, "is")
 					&& RunnerText.SpaceThen(s, ref allInEnd, end, "all-in");
-				ge.Capture(1, start, nameEnd);
-				ge.Capture(2, amountStart, amountEnd);
+				Capture(1, start, nameEnd);
+				Capture(2, amountStart, amountEnd);
 				if (isAllIn)
 				{
-					ge.Capture(3, amountEnd, allInEnd);
+					Capture(3, amountEnd, allInEnd);
 					i = allInEnd;
 				}
-				ge.Capture(0, start, i);
+				Capture(0, start, i);
 				runtextpos = i;
 				return;
 			}
@@ -265,7 +263,6 @@ namespace PokerStars.UserActionPatterns
 		
 		protected override void Go()
 		{
-			ShowdownCollectRunner gc = this;
 			string s = runtext;
 			int start = runtextpos;
 			int end = runtextend;
@@ -301,13 +298,13 @@ namespace PokerStars.UserActionPatterns
 						continue;
 					}
 				}
-				gc.Capture(1, start, nameEnd);
-				gc.Capture(2, amountStart, amountEnd);
+				Capture(1, start, nameEnd);
+				Capture(2, amountStart, amountEnd);
 				if (hasMain)
 				{
-					gc.Capture(3, mainStart, mainEnd);
+					Capture(3, mainStart, mainEnd);
 				}
-				gc.Capture(0, start, potEnd);
+				Capture(0, start, potEnd);
 				runtextpos = potEnd;
 				return;
 			}
