@@ -24,7 +24,7 @@ protected override RegexRunner CreateInstance() {return new BetRunner();}
     /// the pattern matches after it.
     /// </summary>
     internal abstract class PlayerLineRunner : RegexRunner {
-        private const string DigitClass = "\0\u0004\u0001,-./\t";
+        private const string AmountClass = "\0\u0004\u0001,-./\t";
 
         /// <summary>
         /// Matches the rest of the pattern from the end of the name and returns the end of the
@@ -68,7 +68,7 @@ protected override RegexRunner CreateInstance() {return new BetRunner();}
             if (pos < end && char.ToLower(text[pos], CultureInfo.CurrentCulture) == '\u20AC')
                 pos++;
             int amountStart = pos;
-            while (pos < end && RegexRunner.CharInClass(char.ToLower(text[pos], CultureInfo.CurrentCulture), DigitClass))
+            while (pos < end && RegexRunner.CharInClass(char.ToLower(text[pos], CultureInfo.CurrentCulture), AmountClass))
                 pos++;
             return pos > amountStart ? amountStart : -1;
         }

@@ -49,7 +49,7 @@ namespace VelvaTix.UserActionPatterns
     internal class PostBigBlindRunner : RegexRunner {
         
         private const string SpaceClass = "\0\0\u0001d";
-        private const string DigitClass = "\0\u0004\u0001,-./\t";
+        private const string AmountClass = "\0\u0004\u0001,-./\t";
         private const string NonNewlineClass = "\0\u0003\0\0\n\u000B";
         
         private const int StateName = 0;
@@ -171,13 +171,13 @@ namespace VelvaTix.UserActionPatterns
                     case StateDigits:
                         runstack_local[--runstackpos_local] = runtextpos_local;
                         runtrack_local[--runtrackpos_local] = 1;
-                        if ((1 > textend_local - runtextpos_local) || !RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), DigitClass)) {
+                        if ((1 > textend_local - runtextpos_local) || !RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), AmountClass)) {
                             state = StateBacktrack;
                             continue;
                         }
                         temp2 = (temp = textend_local - runtextpos_local) + 1;
                         while (--temp2 > 0) {
-                            if (!RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), DigitClass)) {
+                            if (!RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), AmountClass)) {
                                 runtextpos_local--;
                                 break;
                             }
@@ -364,7 +364,7 @@ namespace VelvaTix.UserActionPatterns
     internal class PostBigAndSmallBlindRunner : RegexRunner {
         
         private const string SpaceClass = "\0\0\u0001d";
-        private const string DigitClass = "\0\u0004\u0001,-./\t";
+        private const string AmountClass = "\0\u0004\u0001,-./\t";
         private const string NonNewlineClass = "\0\u0003\0\0\n\u000B";
         
         private const int StateName = 0;
@@ -455,13 +455,13 @@ namespace VelvaTix.UserActionPatterns
                     case StateDigits:
                         runstack_local[--runstackpos_local] = runtextpos_local;
                         runtrack_local[--runtrackpos_local] = 1;
-                        if ((1 > textend_local - runtextpos_local) || !RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), DigitClass)) {
+                        if ((1 > textend_local - runtextpos_local) || !RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), AmountClass)) {
                             state = StateBacktrack;
                             continue;
                         }
                         temp2 = (temp = textend_local - runtextpos_local) + 1;
                         while (--temp2 > 0) {
-                            if (!RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), DigitClass)) {
+                            if (!RegexRunner.CharInClass(char.ToLower(runtext_local[runtextpos_local++], CultureInfo.CurrentCulture), AmountClass)) {
                                 runtextpos_local--;
                                 break;
                             }
