@@ -16,9 +16,7 @@ namespace Enet.UserActionPatterns
         int[] runstack_local;
         int runstackpos_local;
         int pos_local = runtextpos;
-        int stringbegin_local = runtextbeg;
         int stringend_local = runtextend;
-        int stringstart_local = runtextstart;
         int tmp_local, mark_local, sCharCount_local;
         int tmp2_local;
         

@@ -145,13 +145,9 @@ namespace VelvaTix.UserActionPatterns
                             state = StateBacktrack;
                             continue;
                         }
-                        {
-                            int temp3;
-                            temp3 = textend_local - runtextpos_local;
-                            if ((textend_local - runtextpos_local) >= 1) {
-                                temp3 = 1;
-                            }
-                            temp = temp3;
+                        temp = textend_local - runtextpos_local;
+                        if ((textend_local - runtextpos_local) >= 1) {
+                            temp = 1;
                         }
                         temp2 = temp + 1;
                         while (--temp2 > 0) {
@@ -429,13 +425,9 @@ namespace VelvaTix.UserActionPatterns
                             state = StateBacktrack;
                             continue;
                         }
-                        {
-                            int temp3;
-                            temp3 = textend_local - runtextpos_local;
-                            if ((textend_local - runtextpos_local) >= 1) {
-                                temp3 = 1;
-                            }
-                            temp = temp3;
+                        temp = textend_local - runtextpos_local;
+                        if ((textend_local - runtextpos_local) >= 1) {
+                            temp = 1;
                         }
                         temp2 = temp + 1;
                         while (--temp2 > 0) {
