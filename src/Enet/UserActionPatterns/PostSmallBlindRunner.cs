@@ -55,7 +55,7 @@ namespace Enet.UserActionPatterns
 
 		}
 	
-NextStatement: ;
+NameCapture: ;
 
 
 		Capture(1, runstack_local[runstackpos_local], pos_local);
@@ -244,7 +244,7 @@ AnyCharCheck: ;
 
 		}
 	
-NextStatement2:;
+AmountCapture:;
 
 		Capture(2, runstack_local[runstackpos_local], pos_local);
 		runtrack_local[--runtrackpos_local] = runstack_local[runstackpos_local++];
@@ -297,7 +297,7 @@ Backward: ;
 						runtrack_local[--runtrackpos_local] = pos_local;
 						runtrack_local[--runtrackpos_local] = 2;
 					}
-					goto NextStatement;
+					goto NameCapture;
 				case 3:
 					runstack_local[--runstackpos_local] = runtrack_local[runtrackpos_local++];
 					Uncapture();
@@ -345,11 +345,11 @@ Backward: ;
 				case 9:
 					pos_local = runtrack_local[runtrackpos_local++];
 					mark_local = runtrack_local[runtrackpos_local++];
-					if (mark_local <= 0) goto NextStatement2;
+					if (mark_local <= 0) goto AmountCapture;
 					runtrack_local[--runtrackpos_local] = mark_local - 1;
 					runtrack_local[--runtrackpos_local] = pos_local - 1;
 					runtrack_local[--runtrackpos_local] = 9;
-					goto NextStatement2;
+					goto AmountCapture;
 			}
             goto Backward;
 		}//while(true)
